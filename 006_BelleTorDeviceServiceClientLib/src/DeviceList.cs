@@ -60,9 +60,8 @@ namespace BelleTor.DeviceService.ClientLib
     {
       addDeviceImplementationFromAssembly(Assembly.GetExecutingAssembly(), internalDeviceImplementations);
 
-      // Directory of this assembly, taken from the last backslash; used to resolve relative driver
-      // paths.
-      var localPath = Assembly.GetExecutingAssembly().Location.Substring(0,Assembly.GetExecutingAssembly().Location.LastIndexOf("\\"));
+      // Directory of this assembly; used to resolve relative driver paths.
+      var localPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 
       var configuration = new Configuration();
       if (configuration.HasFile)

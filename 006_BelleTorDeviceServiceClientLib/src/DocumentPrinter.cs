@@ -2,10 +2,11 @@ using System;
 using System.Collections.Generic;
 using BelleTor.DeviceService.Definitions;
 using BelleTor.DeviceService.Definitions.DTO;
+using DeviceServiceResponse = BelleTor.DeviceService.Definitions.DTO.DeviceServiceResponse;
 
 namespace BelleTor.DeviceService.ClientLib
 {
-    public class DocumentPrinter : IDocumentPrinter
+    public class DocumentPrinter : IDocumentPrinter, IDeviceListItem
     {
         public string DeviceID { get; private set; }
         public DocumentPrinter(string deviceID, IDeviceCommonObject deviceCommon)

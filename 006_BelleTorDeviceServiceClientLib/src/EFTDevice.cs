@@ -10,7 +10,7 @@ namespace BelleTor.DeviceService.ClientLib
     /// Wraps a payment terminal behind the shared device-service connection; every call becomes a
     /// named command for DeviceID and fails with EFTException carrying the service's error code.
     /// </summary>
-    public class EFTDevice : IEFT
+    public class EFTDevice : IEFT, IDeviceListItem
     {
         private IDeviceCommonObject m_DeviceCommon = null;
 
@@ -83,6 +83,16 @@ namespace BelleTor.DeviceService.ClientLib
 
 
         #region Interface Implementation
+        public void InitialRequest(string workstationID, string message, out string transactionID)
+        {
+            InitialRequest(workstationID, message, 0, out transactionID);
+        }
+
+        public void InitialRequest(string workstationID, string message, TimeSpan timeout, out string transactionID)
+        {
+            InitialRequest(workstationID, message, (long)timeout.TotalMilliseconds, out transactionID);
+        }
+
         /// <summary>
         /// The timeout is sent only when positive; zero or a negative value leaves the service's
         /// own default in effect. transactionID stays null when the call succeeds but the response

@@ -9,6 +9,7 @@ using System.Web;
 
 using BelleTor.DeviceService.Definitions;
 using BelleTor.DeviceService.Definitions.DTO;
+using DeviceServiceResponse = BelleTor.DeviceService.Definitions.DTO.DeviceServiceResponse;
 using System.Web.Script.Serialization;
 
 namespace BelleTor.DeviceService.ClientLib
@@ -19,7 +20,7 @@ namespace BelleTor.DeviceService.ClientLib
     /// Calls are not synchronized, so the batch state in commandList and collectCommands is shared
     /// by every thread that uses one instance.
     /// </summary>
-    public class FiscalPrinter : IFiscalPrinter
+    public class FiscalPrinter : IFiscalPrinter, IDeviceListItem
     {
 
         /// <summary>

@@ -10,7 +10,7 @@ namespace BelleTor.DeviceService.ClientLib
     /// RFID tag reader wrapper. Failures go through the local getException, which maps UPOS errors
     /// to UposException and everything else to DeviceServiceException.
     /// </summary>
-    public class RFIDScanner : IRFIDScanner
+    public class RFIDScanner : IRFIDScanner, IDeviceListItem
     {
         private EventHandler<DirectIOEventArgs> m_OnDirectIO = null;
 

@@ -10,7 +10,7 @@ namespace BelleTor.DeviceService.ClientLib
     /// Barcode scanner wrapper. Several methods here ignore the response result, so a failed
     /// command does not always throw.
     /// </summary>
-    public class Scanner : IScanner
+    public class Scanner : IScanner, IDeviceListItem
     {
         private IDeviceCommonObject m_DeviceCommon = null;
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using BelleTor.DeviceService.Definitions;
 using BelleTor.DeviceService.Definitions.DTO;
+using DeviceServiceResponse = BelleTor.DeviceService.Definitions.DTO.DeviceServiceResponse;
 
 namespace BelleTor.DeviceService.ClientLib
 {
@@ -9,7 +10,7 @@ namespace BelleTor.DeviceService.ClientLib
     ///  lineDisplay Service Object.
     /// </summary>
     /// 
-    public class LineDisplay : ILineDisplay
+    public class LineDisplay : ILineDisplay, IDeviceListItem
     {
         /// <summary>
         ///  Device ID

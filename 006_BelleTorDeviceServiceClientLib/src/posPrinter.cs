@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using BelleTor.DeviceService.Definitions;
 using BelleTor.DeviceService.Definitions.DTO;
+using DeviceServiceResponse = BelleTor.DeviceService.Definitions.DTO.DeviceServiceResponse;
 
 
 namespace BelleTor.DeviceService.ClientLib
@@ -10,7 +11,7 @@ namespace BelleTor.DeviceService.ClientLib
     /// posPrinter Service Object.
     /// </summary>
     /// 
-    public class POSPrinter : IPOSPrinter
+    public class POSPrinter : IPOSPrinter, IDeviceListItem
     {
         /// <summary>
         /// Device ID.
