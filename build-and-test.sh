@@ -9,6 +9,8 @@ runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.conso
 pids=()
 trap 'for p in "${pids[@]}"; do kill "$p" 2>/dev/null; done' EXIT
 # (stand-in servers are started here as they come into the build)
+mono stubs/DeviceService/bin/Release/DeviceServiceStub.exe 18050 > /tmp/DeviceServiceStub.log 2>&1 & pids+=($!)
+sleep 1
 rc=0; passed=0; failed=0
 for dll in tests/*/bin/Release/*.Tests.dll; do
   xml=$(mktemp)

@@ -3,7 +3,7 @@
 // It keeps the state of a few simulated devices and answers from it:
 //   devices: CashDrawer1, POSPrinter1, LineDisplay1, Scanner1, RFIDScanner1, FiscalPrinter1, EFT1, DocumentPrinter1
 //   setEnabled/getProperty/setProperty/checkHealth/directIO/getCapabilities/reInitialize on every device;
-//   other device commands need the device enabled (else uposException 105) and are written to its journal,
+//   other device commands need the device enabled (else uposException 105; EFT1 and DocumentPrinter1 always are) and are written to its journal,
 //   readable as the property "Journal"; openDrawer pushes a StatusUpdate, a scan injected with the command
 //   "injectScan" (data) arrives as a Data event, startReadTags reports the injected tags, initialRequest
 //   pushes an EFT event, printMemoryDocument a document printer event; the fiscal printer keeps its totals.
@@ -48,6 +48,8 @@ namespace DeviceServiceStub
       {
         devices[d.Split(':')[0]] = new Device { Kind = d.Split(':')[1] };
       }
+      // The EFT and document printer interfaces have no setEnabled: they are always enabled.
+      devices["EFT1"].Enabled = devices["DocumentPrinter1"].Enabled = true;
       devices["CashDrawer1"].Properties["DrawerOpened"] = "false";
       devices["FiscalPrinter1"].Properties["DailyTotal"] = "0";
       devices["FiscalPrinter1"].Properties["ReceiptNumber"] = "0";
