@@ -1,5 +1,3 @@
-using ZALROZA.Core.Resources;
-
 #region Suppress Compilator error for DOT COM Members
 //To skip AreEqual compilation error
 [assembly: System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", Scope = "member", Target = "ZALROZA.Core.VoucherRefund.#MRN")]
@@ -114,6 +112,10 @@ namespace ZALROZA.Core
 
         INVALID_ARGUMENT_FOR_PROCESS = 22,
 
-        PRINT_TEXT_FILE_ERROR = 23
+        PRINT_TEXT_FILE_ERROR = 23,
+
+        AUTHORIZE_CREDIT_CARD_FAILED = 24,
+
+        PERFORM_COUNTRY_SEARCH_FAILED_ERROR = 25
     }
 }

@@ -5,11 +5,11 @@ using System.Xml.Serialization;
 namespace ZALROZA.Core
 {
     /// <summary>
-    /// Values are numbered 0 to 5 in declared order, so reordering changes any stored numbers.
+    /// Values are numbered 0 to 6 in declared order, so reordering changes any stored numbers.
     /// </summary>
     internal enum LaunchMode
     {
         Create,Void, Reprint, Setting,
-        Command, Init
+        Command, Init, Normal
     }
 }

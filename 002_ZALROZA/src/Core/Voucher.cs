@@ -1,8 +1,6 @@
 using ZALROZA.Core.Configuration;
 using ZALROZA.Core.PI;
 using ZALROZA.Core.PI.XSD.Classes;
-using ZALROZA.Core.PluginManagement;
-using ZALROZA.Core.ToposDetail;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1034,7 +1034,7 @@ namespace ZALROZA.Core
         /// <param name="source">The pluggin items configured for the app</param>
         /// <param name="name">the pluggin type name</param>
         /// <returns>true if is present and Enable</returns>
-        public static bool HasPluggin(this IEnumerable<Pluggin> source, string name)
+        public static bool HasPluggin(this IEnumerable<Configuration.Pluggin> source, string name)
         {
             // True only when the first plugin with that type name is enabled; later duplicates are
             // ignored.

@@ -68,6 +68,12 @@ namespace ZALROZA.Core.Configuration
         /// Update the settings according to live configuration data
         /// </summary>
         /// <param name="config">Live configuration data</param>
-        void UpdateSettings(LiveConfig config);
+        /// <param name="isForced">Rewrite the whole configuration, not only what changed</param>
+        void UpdateSettings(LiveConfig config, bool isForced = false);
+
+        /// <summary>
+        /// Full path of the setting update file in the configuration folder
+        /// </summary>
+        string GetUpdateSettingFilePath();
     }
 }

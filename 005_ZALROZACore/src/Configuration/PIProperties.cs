@@ -78,7 +78,16 @@ namespace ZALROZA.Core.Configuration
         /// <summary>
         /// STORE IN USE : Select Taxfree out of country refund method
         /// </summary>
-        LOYALTY_CARD = 17
+        LOYALTY_CARD = 17,
+
+        AIRPORT_NON_CASH = 18,
+
+        INSTANT_REFUND = 20,
+
+        /// <summary>
+        /// On account (refund code "11..")
+        /// </summary>
+        ON_ACOUNT = 21
     }
 
     /// <summary>
@@ -134,7 +143,22 @@ namespace ZALROZA.Core.Configuration
         /// <summary>
         /// Paid by Other
         /// </summary>
-        Other = 13
+        Other = 13,
+
+        /// <summary>
+        /// Paid by charge card (same as Card)
+        /// </summary>
+        ChargeCard = Card,
+
+        /// <summary>
+        /// Paid by cheque (same as Check)
+        /// </summary>
+        Cheque = Check,
+
+        /// <summary>
+        /// Paid by cash coupon (same as Coupon)
+        /// </summary>
+        CashCoupon = Coupon
     }
 
     /// <summary>
@@ -233,7 +257,10 @@ namespace ZALROZA.Core.Configuration
         CYLANDE,
         EXTERNAL_DB,
         FROM_PLUGGIN,
-        DG_TAXFAT
+        DG_TAXFAT,
+        ARS_TAXFREE_V2,
+        DG_TAXFAT_V2,
+        DG_TAXFAT_V3
     }
 }
 
@@ -267,6 +294,11 @@ namespace ZALROZA.Core
         ///  STORE INTERNAL USE  - Refund to prepaid card
         /// </summary>
         Refund = 2,
+
+        /// <summary>
+        /// A sale read from a transaction file
+        /// </summary>
+        Invoice = Sale,
     }
 
     /// <summary>
@@ -290,21 +322,5 @@ namespace ZALROZA.Core
         /// Refund all amount only for eligible amount
         /// </summary>
         All
-    }
-
-    /// <summary>
-    /// Store INTERNAL USE
-    /// </summary>
-    enum LaunchMode
-    {
-        /// <summary>
-        /// Internal launch modes; implicit values from 0, so inserting a member renumbers those
-        /// after it.
-        /// </summary>
-        Create,
-        Void,
-        Reprint,
-        Setting,
-        Command
     }
 }

@@ -1,4 +1,3 @@
-using ZALROZA.Core.Model;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using ZALROZA.Core.Configuration;
 using ZALROZA.Core.DataAccess;
-using ZALROZA.Core.Extensions;
 
 namespace ZALROZA.Core.DataProcessor
 {

@@ -4,7 +4,6 @@ using System.Xml;
 using System.Xml.XPath;
 using ZALROZA.Core.Configuration;
 using ZALROZA.Core.DataAccess;
-using ZALROZA.Core.Extensions;
 
 namespace ZALROZA.Core.DataProcessor
 {

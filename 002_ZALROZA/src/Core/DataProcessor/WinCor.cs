@@ -1,11 +1,17 @@
-using ZALROZA.Core.DataAccess;
+using System.Xml;
 
 namespace ZALROZA.Core.DataProcessor
 {
     /// <summary>
-    /// Adds nothing to DataProcessor, so it behaves exactly like its base class.
+    /// The Wincor till writes each sale as taxfree_transaction_data XML, in a file named from the
+    /// four values it passes on the command line (a_b_c_d, in the date folder of d); the content
+    /// is read with the STANDARD layout.
     /// </summary>
-    class WinCor : DataProcessor
+    class WinCor : Standard
     {
+        protected override Invoice ProcessData(XmlReader xr)
+        {
+            return base.ProcessData(xr);
+        }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using ZALROZA.Core.OPOS;
 using ZALROZA.Core.PI.XSD.Classes;
 using System.Xml.Serialization;
 using System.IO;

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using Microsoft.PointOfService;
-using ZALROZA.Core.Log;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;

@@ -1,4 +1,3 @@
-using ZALROZA.Core.Log;
 using ZALROZA.Core.PI.XSD.Classes;
 using System;
 using System.IO;
