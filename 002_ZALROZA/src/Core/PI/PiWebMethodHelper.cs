@@ -1,9 +1,6 @@
 using System;
-using ZALROZA.Core.Drqt;
 using System.Linq;
 using System.Xml;
-using ZALROZA.Core.Logging;
-using ZALROZA.Core.Resources;
 using ZALROZA.Core.Configuration;
 using ZALROZA.Core.PI.Helper;
 using System.Collections.Generic;

@@ -1,48 +1,8 @@
 namespace ZALROZA.Core.PI.XSD.Classes {
     using System.Xml.Serialization;
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
-    public partial class cs_sc_customer_details {
-        
-        private cs_sc_customer_detailsCustomer_data customer_dataField;
-        
-        private cs_sc_customer_detailsExport_details export_detailsField;
-        
-        private cs_sc_customer_detailsLink linkField;
-        
-        public cs_sc_customer_detailsCustomer_data customer_data {
-            get {
-                return this.customer_dataField;
-            }
-            set {
-                this.customer_dataField = value;
-            }
-        }
-        
-        public cs_sc_customer_detailsExport_details export_details {
-            get {
-                return this.export_detailsField;
-            }
-            set {
-                this.export_detailsField = value;
-            }
-        }
-        
-        public cs_sc_customer_detailsLink link {
-            get {
-                return this.linkField;
-            }
-            set {
-                this.linkField = value;
-            }
-        }
-    }
-    
+    // cs_sc_customer_details: the fuller copy in ZALROZA_XSD_Classes.cs builds.
+
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
