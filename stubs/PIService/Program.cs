@@ -36,10 +36,12 @@ namespace PIServiceStandIn
         /// <summary>Countries the service knows, with the minimum purchase for a tax-free sale there.</summary>
         static readonly CountryInfo[] Countries =
         {
-            new CountryInfo(250, "France", "FR", 978, "EUR", "€", 100.01m, true),
-            new CountryInfo(276, "Germany", "DE", 978, "EUR", "€", 50.01m, true),
-            new CountryInfo(380, "Italy", "IT", 978, "EUR", "€", 70.01m, true),
-            new CountryInfo(756, "Switzerland", "CH", 756, "CHF", "CHF", 300m, false),
+            new CountryInfo(250, "France", "FR", 978, "EUR", "€", 175.01m, true),
+            new CountryInfo(276, "Germany", "DE", 978, "EUR", "€", 20.00m, true),
+            new CountryInfo(380, "Italy", "IT", 978, "EUR", "€", 90.15m, true),
+            new CountryInfo(724, "Spain", "ES", 978, "EUR", "€", 90.15m, true),
+            new CountryInfo(756, "Switzerland", "CH", 756, "CHF", "CHF", 90.15m, false),
+            new CountryInfo(826, "United Kingdom", "GB", 826, "GBP", "£", 25.00m, false),
             new CountryInfo(840, "United States", "US", 840, "USD", "$", 0m, false),
             new CountryInfo(156, "China", "CN", 156, "CNY", "¥", 0m, false),
             new CountryInfo(392, "Japan", "JP", 392, "JPY", "¥", 0m, false),
@@ -315,7 +317,7 @@ namespace PIServiceStandIn
             XElement E(string name, params object[] content) => new XElement(StoreConfigNs + name, content);
             XElement CountryOut(CountryInfo c, string element) => E(element,
                 E("name", c.Name), E("iso_country_code", c.Iso), E("iso_alpha_code2", c.Alpha2), E("iso_currency_code", c.CurrencyIso),
-                E("currency_code", c.Currency), E("currency_symbol", c.Symbol), E("eligible", IsEligible(c.Iso, merchant.Iso) ? "true" : "false"));
+                E("currency_code", c.Currency), E("currency_symbol", c.Symbol), E("eligible", c.Eu ? "false" : "true"));
             var rates = merchant.Eu ? new[] { 20m, 10m, 5.5m } : new decimal[0];
             return Xml(E("store_config",
                 E("config_version", $"{merchant.Iso}.{Countries.Length}.{rates.Length}"),
