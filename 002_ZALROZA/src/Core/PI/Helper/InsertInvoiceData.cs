@@ -51,12 +51,10 @@ namespace ZALROZA.Core.PI.Helper
                 cvcd.customer_address.customer_address_line_five = vc.CountryOfOrigin.Name;
                 cvcd.iso_country_of_origin = vc.CountryOfOrigin.Iso;
             }
-            // This block runs after the country-of-origin block. When both countries are set,
-            // country_of_origin ends up holding the birth country's name.
             if (vc.CountryOfBirth != null)
             {
                 cvcd.iso_country_of_birthSpecified = true;
-                cvcd.country_of_origin = vc.CountryOfBirth.Name;
+                cvcd.country_of_birth = vc.CountryOfBirth.Name;
                 cvcd.iso_country_of_birth = vc.CountryOfBirth.Iso;
             }
             return cvcd;

@@ -58,4 +58,59 @@ namespace ZALROZA.Core.PI.XSD.Classes
 
         public ushort merchant_country_code { get; set; }
     }
+
+    [Serializable]
+    [GeneratedCode("xsd", "4.6.1055.0")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(AnonymousType = true, Namespace = "http://tempuri.org/CS_get_store_config.xsd")]
+    public class get_store_configVersion
+    {
+        public get_store_configVersionXml_version xml_version { get; set; }
+
+        public string pos_application_version { get; set; }
+
+        public string client_version { get; set; }
+    }
+
+    [Serializable]
+    [GeneratedCode("xsd", "4.6.1055.0")]
+    [XmlType(AnonymousType = true, Namespace = "http://tempuri.org/CS_get_store_config.xsd")]
+    public enum get_store_configVersionXml_version
+    {
+        [XmlEnum("PISCHEMA_V3.0")]
+        PISCHEMA_V30,
+    }
+
+    [Serializable]
+    [GeneratedCode("xsd", "4.6.1055.0")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(AnonymousType = true, Namespace = "http://tempuri.org/CS_get_store_config.xsd")]
+    public class get_store_configOperator_info
+    {
+        public string operator_id { get; set; }
+    }
+
+    [Serializable]
+    [GeneratedCode("xsd", "4.6.1055.0")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(AnonymousType = true, Namespace = "http://tempuri.org/CS_get_store_config.xsd")]
+    public class get_store_configFilters
+    {
+        public bool products { get; set; }
+
+        public bool charges { get; set; }
+
+        public bool refund_options { get; set; }
+
+        public bool rules { get; set; }
+
+        public bool voucher_layouts { get; set; }
+
+        public bool app_settings { get; set; }
+
+        public bool countries { get; set; }
+    }
 }
