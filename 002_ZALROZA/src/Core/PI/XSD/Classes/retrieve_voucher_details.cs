@@ -803,7 +803,7 @@ namespace ZALROZA.Core.PI.XSD.Classes {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class retrieve_voucher_detailsInvoiceLine_item {
         private ushort item_numberField;
 
