@@ -1,7 +1,6 @@
 using ZALROZA.Controls;
 using ZALROZA.Core;
 using ZALROZA.Core.Configuration;
-using ZALROZA.Core.Fiscal;
 using ZALROZA.Core.Pluggin;
 using System;
 using System.Collections.Generic;

@@ -1,8 +1,6 @@
-using PDF = ZALROZA.Core.Printing.PDF;
 using ZALROZA.Controls;
 using ZALROZA.Core;
 using ZALROZA.Core.Configuration;
-using ZALROZA.Core.Validation;
 using ZALROZA.Core.Printing;
 using ZALROZA.Core.UI;
 using System;
@@ -12,7 +10,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ZALROZA.Core.Printing.Thermal;
-using ZALROZA.Core.Localization;
 
 namespace ZALROZA
 {

@@ -2,8 +2,6 @@ using Microsoft.PointOfService;
 using Newtonsoft.Json;
 using ZALROZA.Controls;
 using ZALROZA.Core;
-using ZALROZA.Core.CCV;
-using ZALROZA.Core.CCV.Consta;
 using ZALROZA.Core.UI;
 using System;
 using System.Collections.Concurrent;

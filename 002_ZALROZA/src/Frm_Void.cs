@@ -705,7 +705,7 @@ namespace ZALROZA
             Image merchantLogo = Utilities.GetLogo(string.Format(SettingManager.CONFIG_FOLDER_PATH + "/Logo/{0}", Settings.Local.VoucherLogoPath));
             if (voucherXml != "")
             {
-                if(Settings.Country.PrintMode_Laser != PrintModel.DontPrint)
+                if(Settings.Country.PrintMode_Laser != (int)PrintModel.DontPrint)
                 {
                     try
                     { 
@@ -834,7 +834,7 @@ namespace ZALROZA
                 }
 
 
-                if(Settings.Country.PrintMode_Ticket != PrintModel.DontPrint)
+                if(Settings.Country.PrintMode_Ticket != (int)PrintModel.DontPrint)
                 {
                     #region Thermal printing (ThermalPrinter)
 

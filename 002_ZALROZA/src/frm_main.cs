@@ -11,32 +11,19 @@ using System.Drawing.Printing;
 using System.Drawing;
 using ZALROZA.Properties;
 using ZALROZA.Core.PI.Helper;
-using ZALROZA.Core.PI.XSD.References;
-using ZALROZA.Services;
-using ZALROZA.UI;
 using System.Data;
 using ZALROZA.Core.UI;
 using ZALROZA.Core.PI.XSD.Classes;
-using ZALROZA.Core.Utility;
 using ZALROZA.Core.Pluggin;
 using ZALROZA.Core.Printing;
-using ZALROZA.Core.Pluggin.Card;
-using ZALROZA.Core.Communication;
-using ZALROZA.Core.Configuration.UI;
 using Microsoft.PointOfService;
 using Newtonsoft.Json;
-using ZALROZA.Core.Serialization;
 using System.Drawing.Text;
-using ZALROZA.Core.PI.Helper.Printing;
-using ZALROZA.Core.Flow;
-using ZALROZA.Core.PI.Helper.Communication;
 using ZALROZA.Core.Misc;
-using ZALROZA.Core.PI.UYU.DTO;
 using ZALROZA.Core.Printing.Thermal;
 using PdfiumViewer;
 using ZALROZA.Core.Printing.VoucherTemplating;
 using ZALROZA.Core.Printing.VoucherTemplating.Schema;
-using ZALROZA.Core.PI.XSD.Classes.TaxfreeVoucherTransactionData;
 
 namespace ZALROZA
 {
@@ -221,8 +208,8 @@ namespace ZALROZA
 
             // True when the chosen voucher type (thermal or laser) has an output mode other than
             // NONE configured.
-            printVoucherPrinter = (!isThermal && Settings.Country.PrintMode_Laser != VelvivelLaserOutput.NONE) ||
-                (isThermal && Settings.Country.PrintMode_Ticket != VelvivelThermalOutput.NONE);
+            printVoucherPrinter = (!isThermal && Settings.Country.PrintMode_Laser != (int)VelvivelLaserOutput.NONE) ||
+                (isThermal && Settings.Country.PrintMode_Ticket != (int)VelvivelThermalOutput.NONE);
 
             // If the user answers No, the laser and ticket modes are copied across between the two
             // settings, and printing goes ahead anyway. If the user answers Yes, nothing is
@@ -231,8 +218,8 @@ namespace ZALROZA
             {
                 // The laser mode takes the ticket value first. The next line then reads that new
                 // laser value back, so the ticket mode ends up holding its own original value.
-                Settings.Country.PrintMode_Laser = (VelvivelLaserOutput)Settings.Country.PrintMode_Ticket; //if user picked a printer where no output assigned, transfer the value
-                Settings.Country.PrintMode_Ticket = (VelvivelThermalOutput)Settings.Country.PrintMode_Laser;
+                Settings.Country.PrintMode_Laser = (int)(VelvivelLaserOutput)Settings.Country.PrintMode_Ticket; //if user picked a printer where no output assigned, transfer the value
+                Settings.Country.PrintMode_Ticket = (int)(VelvivelThermalOutput)Settings.Country.PrintMode_Laser;
                 printVoucherPrinter = true;
             }
 
@@ -248,7 +235,7 @@ namespace ZALROZA
 
                 // Laser output and ticket output are checked separately, so a single call can
                 // print both.
-                if (Settings.Country.PrintMode_Laser != VelvivelLaserOutput.NONE)
+                if (Settings.Country.PrintMode_Laser != (int)VelvivelLaserOutput.NONE)
                 {
                     if (isPDF)
                     {
@@ -370,7 +357,7 @@ namespace ZALROZA
 
 
                 //// Print physical voucher without preview
-                if (Settings.Country.PrintMode_Ticket != VelvivelThermalOutput.NONE)
+                if (Settings.Country.PrintMode_Ticket != (int)VelvivelThermalOutput.NONE)
                 {
                     if (Settings.Country.UseOposPrinting)
                     {
