@@ -105,7 +105,7 @@ namespace ZALROZA.Core
                 return false;
 
             string xmlReq = PiWebMethodHelper.GetSearchCustomerRequestXml(this).OuterXml;
-            string xmlRes = FenviRiaAPI.Instance.SearchCustomer(xmlReq);
+            Customer found = FenviRiaAPI.Instance.SearchCustomer(xmlReq);
             // Always returns false; the search response is not used.
             return false;
         }

@@ -226,7 +226,7 @@ namespace ZALROZA.Core.Printing.VoucherTemplating
         
         const string BASE64IMAGEREGEX = @"^data:.+;base64,(.*)$";
 
-        internal static float? GetNumericSize(string size, bool allowPercentage = false)
+        internal static float? GetNumericSize(this string size, bool allowPercentage = false)
         {
             // The percent sign is stripped only when allowPercentage is set. Otherwise "50%" fails
             // to parse and the result is null.

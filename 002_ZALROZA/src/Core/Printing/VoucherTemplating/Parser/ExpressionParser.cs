@@ -37,7 +37,7 @@ namespace ZALROZA.Core.Printing.VoucherTemplating.Parser
         /// the text that results, so a value a mustache produces can itself be resolved as layout
         /// data.
         /// </summary>
-        public static string GetContentValue(string value,
+        public static string GetContentValue(this string value,
             DataFunc resolver,
             params KeyValuePair<String, Object>[] filterParams)
         {
@@ -74,7 +74,7 @@ namespace ZALROZA.Core.Printing.VoucherTemplating.Parser
         /// Only the first expression found is resolved, and its result is returned only if it is an
         /// enumerable of objects; otherwise the result is null.
         /// </summary>
-        public static IEnumerable<object> GetContentValueList(string value, DataFunc resolver)
+        public static IEnumerable<object> GetContentValueList(this string value, DataFunc resolver)
         {
             if (string.IsNullOrEmpty(value))
                 return null;

@@ -58,4 +58,16 @@ namespace ZALROZA.Core.Printing.VoucherTemplating.Schema
         Default,
         Sum
     }
+
+    /// <summary>
+    /// How a layout data item gets its value: the plain content, an Iif rule, a Switch over
+    /// cases, or a ForEach over a collection.
+    /// </summary>
+    public enum ValueType
+    {
+        Default,
+        Iif,
+        Switch,
+        ForEach
+    }
 }
