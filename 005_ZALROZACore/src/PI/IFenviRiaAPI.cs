@@ -12,6 +12,8 @@ namespace ZALROZA.Core.PI
         /// Requests are passed as XML strings; each method maps its reply to a string, object or
         /// flag.
         /// </summary>
+        string AuthorizeCreditCard(string sXml);
+
         string CreateVoucher(string sXml);
 
         Invoice GetInvoice(string sXml);
@@ -40,6 +42,8 @@ namespace ZALROZA.Core.PI
         /// The tuple holds two flags and a text value.
         /// </summary>
         Tuple<bool, bool, string> PerformBRTSearch(string sXml);
+
+        string PerformBRTSearchForCardType(string sXml);
 
         bool PerformCountrySearch(string sXml);
 

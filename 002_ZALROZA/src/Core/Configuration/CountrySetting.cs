@@ -85,6 +85,11 @@ namespace ZALROZA.Core.Configuration
 
         public bool EnableCIVA { get; set; }
 
+        /// <summary>
+        /// The document type list starts on Passport (its blank first entry is dropped).
+        /// </summary>
+        public bool EnforceOtelloDefault { get; set; }
+
         public bool CloseTicketWindowAfterScan { get; set; }
 
         public string TransactionFileNameoption { get; set; }
