@@ -17,7 +17,8 @@ namespace ZALROZA.Tests
             if (!SimpleIocContainer.Instance.IsRegistered<ISettingManager>())
                 SimpleIocContainer.Instance.Register<ISettingManager>(new SettingManager(false)
                 {
-                    Local = new LocalSetting { MerchandID = "0042", VatNumber = "FR12345678901", Country_Code = "250", TerminalID = "7", SiteID = "1" }
+                    Local = new LocalSetting { MerchandID = "0042", VatNumber = "FR12345678901", Country_Code = "250", TerminalID = "7", SiteID = "1" },
+                    Country = new CountrySetting(), CountryList = new CountryCodes(), PISettings = new PISettingData()
                 });
         }
 
