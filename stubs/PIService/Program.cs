@@ -315,6 +315,7 @@ namespace PIServiceStandIn
             if (merchant == null) return Status("3", "Unknown merchant country.");
             var merchantId = Val(req, "merchant_id");
             XElement E(string name, params object[] content) => new XElement(StoreConfigNs + name, content);
+            // "eligible" is the country's own flag (outside the EU); the client pairs it with the merchant's.
             XElement CountryOut(CountryInfo c, string element) => E(element,
                 E("name", c.Name), E("iso_country_code", c.Iso), E("iso_alpha_code2", c.Alpha2), E("iso_currency_code", c.CurrencyIso),
                 E("currency_code", c.Currency), E("currency_symbol", c.Symbol), E("eligible", c.Eu ? "false" : "true"));
