@@ -61,7 +61,7 @@ namespace CaptureCommandOutput
             string output = string.Empty;
             Process testProcess = new Process();
             testProcess.StartInfo.WorkingDirectory = chemin;
-            testProcess.StartInfo.FileName = chemin + @"\ZALROZA.exe";
+            testProcess.StartInfo.FileName = Path.Combine(chemin, "ZALROZA.exe");
             // The argument string repeats "ZALROZA.exe" as its first token. Every command keeps this
             // form, so the tool gets the same argument layout each time.
             testProcess.StartInfo.Arguments = "ZALROZA.exe -Reprint:" + VoucherID;  // command passed to ZALROZA.EXE
@@ -85,7 +85,7 @@ namespace CaptureCommandOutput
             string output = string.Empty;
             Process testProcess = new Process();
             testProcess.StartInfo.WorkingDirectory = chemin;
-            testProcess.StartInfo.FileName = chemin + @"\ZALROZA.exe";
+            testProcess.StartInfo.FileName = Path.Combine(chemin, "ZALROZA.exe");
             testProcess.StartInfo.Arguments = "ZALROZA.exe -Void:" + VoucherID;  // command passed to ZALROZA.EXE
             testProcess.StartInfo.RedirectStandardOutput = true;
             testProcess.StartInfo.UseShellExecute = false; // obligatoire pour lire les sortie
@@ -114,10 +114,10 @@ namespace CaptureCommandOutput
             string output = string.Empty;
             Process testProcess = new Process();
             testProcess.StartInfo.WorkingDirectory = chemin;
-            testProcess.StartInfo.FileName = chemin + @"\ZALROZA.exe";
+            testProcess.StartInfo.FileName = Path.Combine(chemin, "ZALROZA.exe");
             // Only the folder is quoted and the file name follows the closing quote. For example,
             // a folder of C:\tf gives -FileName:"C:\tf"\Invoice1.xml.
-            testProcess.StartInfo.Arguments = "ZALROZA.exe -Command:GVF -FileName:\"" + taxfreefolder + "\"" + @"\" + "Invoice1.xml";  // command passed to ZALROZA.EXE
+            testProcess.StartInfo.Arguments = "ZALROZA.exe -Command:GVF -FileName:\"" + taxfreefolder + "\"" + Path.DirectorySeparatorChar + "Invoice1.xml";  // command passed to ZALROZA.EXE
             testProcess.StartInfo.RedirectStandardOutput = true;
             testProcess.StartInfo.UseShellExecute = false; // obligatoire pour lire les sortie
             testProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;//pour masque fenêtre 
@@ -145,7 +145,7 @@ namespace CaptureCommandOutput
             }
             Process testProcess = new Process();
             testProcess.StartInfo.WorkingDirectory = chemin;
-            testProcess.StartInfo.FileName = chemin + @"\ZALROZA.exe";
+            testProcess.StartInfo.FileName = Path.Combine(chemin, "ZALROZA.exe");
             // int.Parse throws on a non-numeric nbr. Zero or a negative value skips the loop, so
             // no -FileName switch is sent.
             int monInt = int.Parse(nbr);
@@ -154,7 +154,7 @@ namespace CaptureCommandOutput
                 // Each file switch starts with a space, which separates it from the -Refund value.
                 // For example, nbr=2 gives -FileName:"folder"\Invoice1.xml
                 // -FileName:"folder"\Invoice2.xml followed by a trailing space.
-                fichier = fichier + " -FileName:\"" + taxfreefolder + "\"" + @"\" + "Invoice" + i + ".xml ";
+                fichier = fichier + " -FileName:\"" + taxfreefolder + "\"" + Path.DirectorySeparatorChar + "Invoice" + i + ".xml ";
 
             }
             // taxf is appended straight after fichier. It relies on the trailing space added in
@@ -188,8 +188,8 @@ namespace CaptureCommandOutput
             }
             Process testProcess = new Process();
             testProcess.StartInfo.WorkingDirectory = chemin;
-            testProcess.StartInfo.FileName = chemin + @"\ZALROZA.exe";
-            testProcess.StartInfo.Arguments = "ZALROZA.exe -Command:GRA -Refund:" + Refund + " -FileName:\"" + taxfreefolder + "\"" + @"\" + "Invoice1.xml " + " " + taxf;
+            testProcess.StartInfo.FileName = Path.Combine(chemin, "ZALROZA.exe");
+            testProcess.StartInfo.Arguments = "ZALROZA.exe -Command:GRA -Refund:" + Refund + " -FileName:\"" + taxfreefolder + "\"" + Path.DirectorySeparatorChar + "Invoice1.xml " + " " + taxf;
             testProcess.StartInfo.RedirectStandardOutput = true;
             testProcess.StartInfo.UseShellExecute = false; // obligatoire pour lire les sortie
             testProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;//Masque la fenêtre 
@@ -208,7 +208,7 @@ namespace CaptureCommandOutput
             string output = string.Empty;
             Process testProcess = new Process();
             testProcess.StartInfo.WorkingDirectory = chemin;
-            testProcess.StartInfo.FileName = chemin + @"\ZALROZA.exe";
+            testProcess.StartInfo.FileName = Path.Combine(chemin, "ZALROZA.exe");
             // A non-empty GrossAmount wins and is sent as -Item. Only when it is empty is refund
             // sent as -Refund instead; the two are never sent together.
             if (GrossAmount != "")
@@ -236,7 +236,7 @@ namespace CaptureCommandOutput
             string output = string.Empty;
             Process testProcess = new Process();
             testProcess.StartInfo.WorkingDirectory = chemin;
-            testProcess.StartInfo.FileName = chemin + @"\ZALROZA.exe";
+            testProcess.StartInfo.FileName = Path.Combine(chemin, "ZALROZA.exe");
             // GrossAmount is passed as text exactly as received, with no parsing or formatting
             // here.
             testProcess.StartInfo.Arguments = "ZALROZA.exe -Command:VTA -Item:" + GrossAmount;  // command passed to ZALROZA.EXE
@@ -257,7 +257,7 @@ namespace CaptureCommandOutput
             string output = string.Empty;
             Process testProcess = new Process();
             testProcess.StartInfo.WorkingDirectory = chemin;
-            testProcess.StartInfo.FileName = chemin + @"\ZALROZA.exe";
+            testProcess.StartInfo.FileName = Path.Combine(chemin, "ZALROZA.exe");
             // codeiso2 is appended unquoted, so a value containing spaces splits into extra
             // arguments.
             testProcess.StartInfo.Arguments = "ZALROZA.exe -Command:PerformCountrySearch -Iso:" + codeiso2;
@@ -279,7 +279,7 @@ namespace CaptureCommandOutput
             string output = string.Empty;
             Process testProcess = new Process();
             testProcess.StartInfo.WorkingDirectory = chemin;
-            testProcess.StartInfo.FileName = chemin + @"\ZALROZA.exe";
+            testProcess.StartInfo.FileName = Path.Combine(chemin, "ZALROZA.exe");
             // GTA takes no parameters beyond the command itself.
             testProcess.StartInfo.Arguments = "ZALROZA.exe -Command:GTA ";  // command passed to ZALROZA.EXE
             testProcess.StartInfo.RedirectStandardOutput = true;
