@@ -43,20 +43,20 @@ namespace ZALROZA.Core.UI
         private Refund Rfd { get { return _voucher.RefundOption; } }
 
         #region Customer
-        [AppField("Title")] public string Title { get { return Cust.Title; } set { Set(() => Cust.Title = value); } }
-        [AppField("Sex")] public string Gender { get { return Cust.Gender; } set { Set(() => Cust.Gender = value); } }
-        [AppField("Name")] public string Name { get { return Cust.LastName; } set { Set(() => Cust.LastName = value); } }
-        [AppField("FirstName")] public string FirstName { get { return Cust.FirstName; } set { Set(() => Cust.FirstName = value); } }
-        [AppField("Addre1")] public string Addre1 { get { return Cust.AddressLine1; } set { Set(() => Cust.AddressLine1 = value); } }
-        [AppField("Zip")] public string Zip { get { return Cust.ZipCode; } set { Set(() => Cust.ZipCode = value); } }
-        [AppField("City")] public string City { get { return Cust.AddressLine2; } set { Set(() => Cust.AddressLine2 = value); } }
-        [AppField("Email", "email")] public string Email { get { return Cust.Email; } set { Set(() => Cust.Email = value); } }
-        [AppField("Mobile")] public string Mobile { get { return Cust.Mobile; } set { Set(() => Cust.Mobile = value); } }
-        [AppField("MobileCountryCode")] public string MobileCountryCode { get { return Cust.MobileCountryCode; } set { Set(() => Cust.MobileCountryCode = value); } }
-        [AppField("Passport")] public string Passport { get { return Cust.PassportNumber; } set { Set(() => Cust.PassportNumber = value); } }
-        [AppField("TouristDocument")] public string TouristDocument { get { return Cust.TouristDocument; } set { Set(() => Cust.TouristDocument = value); } }
-        [AppField("FiscalCode")] public string FiscalCode { get { return Cust.FiscalCode; } set { Set(() => Cust.FiscalCode = value); } }
-        [AppField("CityOfBirth")] public string CityOfBirth { get { return Cust.CityOfBirth; } set { Set(() => Cust.CityOfBirth = value); } }
+        [AppField("Title")] public string Title { get { return Cust.Title ?? string.Empty; } set { Set(() => Cust.Title = value); } }
+        [AppField("Sex")] public string Gender { get { return Cust.Gender ?? string.Empty; } set { Set(() => Cust.Gender = value); } }
+        [AppField("Name")] public string Name { get { return Cust.LastName ?? string.Empty; } set { Set(() => Cust.LastName = value); } }
+        [AppField("FirstName")] public string FirstName { get { return Cust.FirstName ?? string.Empty; } set { Set(() => Cust.FirstName = value); } }
+        [AppField("Addre1")] public string Addre1 { get { return Cust.AddressLine1 ?? string.Empty; } set { Set(() => Cust.AddressLine1 = value); } }
+        [AppField("Zip")] public string Zip { get { return Cust.ZipCode ?? string.Empty; } set { Set(() => Cust.ZipCode = value); } }
+        [AppField("City")] public string City { get { return Cust.AddressLine2 ?? string.Empty; } set { Set(() => Cust.AddressLine2 = value); } }
+        [AppField("Email", "email")] public string Email { get { return Cust.Email ?? string.Empty; } set { Set(() => Cust.Email = value); } }
+        [AppField("Mobile")] public string Mobile { get { return Cust.Mobile ?? string.Empty; } set { Set(() => Cust.Mobile = value); } }
+        [AppField("MobileCountryCode")] public string MobileCountryCode { get { return Cust.MobileCountryCode ?? string.Empty; } set { Set(() => Cust.MobileCountryCode = value); } }
+        [AppField("Passport")] public string Passport { get { return Cust.PassportNumber ?? string.Empty; } set { Set(() => Cust.PassportNumber = value); } }
+        [AppField("TouristDocument")] public string TouristDocument { get { return Cust.TouristDocument ?? string.Empty; } set { Set(() => Cust.TouristDocument = value); } }
+        [AppField("FiscalCode")] public string FiscalCode { get { return Cust.FiscalCode ?? string.Empty; } set { Set(() => Cust.FiscalCode = value); } }
+        [AppField("CityOfBirth")] public string CityOfBirth { get { return Cust.CityOfBirth ?? string.Empty; } set { Set(() => Cust.CityOfBirth = value); } }
 
         [AppField("PremierPassId", "number")]
         public string PremierPassId
@@ -81,7 +81,7 @@ namespace ZALROZA.Core.UI
         [AppField("RefundCode")]
         public string RefundCode
         {
-            get { return Rfd.RefundCode; }
+            get { return Rfd.RefundCode ?? string.Empty; }
             set
             {
                 SetAndRefresh(() =>
@@ -94,18 +94,18 @@ namespace ZALROZA.Core.UI
                 });
             }
         }
-        [AppField("CardType")] public string CardType { get { return Rfd.CardType; } set { Set(() => Rfd.CardType = value); } }
-        [AppField("CardNumber", "card")] public string CardNumber { get { return Rfd.CardNumber; } set { Set(() => Rfd.CardNumber = value); } }
-        [AppField("CardExpiryDate", "cardDate")] public string CardExpiryDate { get { return Rfd.CardExpiryDate; } set { Set(() => Rfd.CardExpiryDate = value); } }
-        [AppField("CardToken")] public string CardToken { get { return Rfd.CardToken; } set { Set(() => Rfd.CardToken = value); } }
-        [AppField("Iban")] public string Iban { get { return Rfd.Iban; } set { Set(() => Rfd.Iban = value); } }
-        [AppField("Bic")] public string Bic { get { return Rfd.Bic; } set { Set(() => Rfd.Bic = value); } }
-        [AppField("AccountHolderName")] public string AccountHolderName { get { return Rfd.AccountHolderName; } set { Set(() => Rfd.AccountHolderName = value); } }
-        [AppField("LoyaltyCardNumber")] public string LoyaltyCardNumber { get { return Rfd.LoyaltyCardNumber; } set { Set(() => Rfd.LoyaltyCardNumber = value); } }
-        [AppField("AltPersonName")] public string AltPersonName { get { return Rfd.AltPersonName; } set { Set(() => Rfd.AltPersonName = value); } }
-        [AppField("AltPersonAddress")] public string AltPersonAddress { get { return Rfd.AltPersonAddress; } set { Set(() => Rfd.AltPersonAddress = value); } }
-        [AppField("AltPersonZipCode")] public string AltPersonZipCode { get { return Rfd.AltPersonZipCode; } set { Set(() => Rfd.AltPersonZipCode = value); } }
-        [AppField("AltPersonCity")] public string AltPersonCity { get { return Rfd.AltPersonCity; } set { Set(() => Rfd.AltPersonCity = value); } }
+        [AppField("CardType")] public string CardType { get { return Rfd.CardType ?? string.Empty; } set { Set(() => Rfd.CardType = value); } }
+        [AppField("CardNumber", "card")] public string CardNumber { get { return Rfd.CardNumber ?? string.Empty; } set { Set(() => Rfd.CardNumber = value); } }
+        [AppField("CardExpiryDate", "cardDate")] public string CardExpiryDate { get { return Rfd.CardExpiryDate ?? string.Empty; } set { Set(() => Rfd.CardExpiryDate = value); } }
+        [AppField("CardToken")] public string CardToken { get { return Rfd.CardToken ?? string.Empty; } set { Set(() => Rfd.CardToken = value); } }
+        [AppField("Iban")] public string Iban { get { return Rfd.Iban ?? string.Empty; } set { Set(() => Rfd.Iban = value); } }
+        [AppField("Bic")] public string Bic { get { return Rfd.Bic ?? string.Empty; } set { Set(() => Rfd.Bic = value); } }
+        [AppField("AccountHolderName")] public string AccountHolderName { get { return Rfd.AccountHolderName ?? string.Empty; } set { Set(() => Rfd.AccountHolderName = value); } }
+        [AppField("LoyaltyCardNumber")] public string LoyaltyCardNumber { get { return Rfd.LoyaltyCardNumber ?? string.Empty; } set { Set(() => Rfd.LoyaltyCardNumber = value); } }
+        [AppField("AltPersonName")] public string AltPersonName { get { return Rfd.AltPersonName ?? string.Empty; } set { Set(() => Rfd.AltPersonName = value); } }
+        [AppField("AltPersonAddress")] public string AltPersonAddress { get { return Rfd.AltPersonAddress ?? string.Empty; } set { Set(() => Rfd.AltPersonAddress = value); } }
+        [AppField("AltPersonZipCode")] public string AltPersonZipCode { get { return Rfd.AltPersonZipCode ?? string.Empty; } set { Set(() => Rfd.AltPersonZipCode = value); } }
+        [AppField("AltPersonCity")] public string AltPersonCity { get { return Rfd.AltPersonCity ?? string.Empty; } set { Set(() => Rfd.AltPersonCity = value); } }
         [AppField("AltPersonCountry")] public Country AltPersonCountry { get { return Rfd.AltPersonCountry; } set { Set(() => Rfd.AltPersonCountry = Real(value)); } }
 
         [AppField("AliPayMobileNumber", "number")]
@@ -122,7 +122,7 @@ namespace ZALROZA.Core.UI
             get { return SettingManager.Instance.PISettings.RefundOptions.FirstOrDefault(r => r.RefundCode == Rfd.RefundCode)?.UIName ?? Rfd.RefundCode; }
         }
 
-        [AppField("VoucherFormula")] public string VoucherFormula { get { return _voucher.VoucherFormula; } set { Set(() => _voucher.VoucherFormula = value); } }
+        [AppField("VoucherFormula")] public string VoucherFormula { get { return _voucher.VoucherFormula ?? string.Empty; } set { Set(() => _voucher.VoucherFormula = value); } }
 
         [AppField("PaymentMethod")]
         public PaymentDetail DefaultPaymentMethod

@@ -31,6 +31,28 @@ namespace ZALROZA.Controls
 
         }
 
+        /// <summary>
+        /// An empty input is written to its bound property as null. (Mono's bindings write
+        /// DBNull, which a string or object property does not take.)
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            SetBindingsNullValue(this);
+            base.OnLoad(e);
+        }
+
+        private static void SetBindingsNullValue(Control parent)
+        {
+            foreach (Binding binding in parent.DataBindings)
+            {
+                binding.DataSourceNullValue = null;
+            }
+            foreach (Control child in parent.Controls)
+            {
+                SetBindingsNullValue(child);
+            }
+        }
+
 
         /// <summary>
         /// Uses the built-in logo when no custom file is set, when the file is missing under
