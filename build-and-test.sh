@@ -11,6 +11,7 @@ trap 'for p in "${pids[@]}"; do kill "$p" 2>/dev/null; done' EXIT
 # (stand-in servers are started here as they come into the build)
 mono stubs/DeviceService/bin/Release/DeviceServiceStub.exe 18050 > /tmp/DeviceServiceStub.log 2>&1 & pids+=($!)
 mono stubs/PIService/bin/Release/PIServiceStandIn.exe 8731 > /tmp/PIServiceStandIn.log 2>&1 & pids+=($!)
+mono stubs/SqlServer/bin/Release/SqlServerStandIn.exe 14330 tests/ZALROZA.Tests/Samples/external_db.sql > /tmp/SqlServerStandIn.log 2>&1 & pids+=($!)
 sleep 1
 rc=0; passed=0; failed=0
 for dll in tests/*/bin/Release/*.Tests.dll; do
