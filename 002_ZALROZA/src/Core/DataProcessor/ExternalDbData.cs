@@ -98,7 +98,9 @@ namespace ZALROZA.Core.DataProcessor
             string connectionStr = SettingManager.Instance.Local.TicketDatabaseSettings.ConnectionString;
             string sqlQuery = SettingManager.Instance.Local.TicketDatabaseSettings.SqlQuery;
             List<System.Data.SqlClient.SqlParameter> sqlParams = new List<System.Data.SqlClient.SqlParameter>();
-            sqlParams.Add(new System.Data.SqlClient.SqlParameter("@IdTicket", invoiceIdentifier));
+            // The ticket id is the file name without folder and extension (-FileName gives the path of
+            // <id>.txt; the invoice entry form gives the bare id).
+            sqlParams.Add(new System.Data.SqlClient.SqlParameter("@IdTicket", System.IO.Path.GetFileNameWithoutExtension(invoiceIdentifier)));
             string xml = SqlDao.GetTicketInfoXml(connectionStr, sqlQuery, sqlParams);
             using (XmlTextReader xr = new XmlTextReader(new System.IO.StringReader(xml)))
             {
