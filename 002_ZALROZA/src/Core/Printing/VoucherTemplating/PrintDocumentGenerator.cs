@@ -39,7 +39,25 @@ namespace ZALROZA.Core.Printing.VoucherTemplating
             Document = printDoc;
             // Measurement graphics come from the printer, so text sizes are computed at the
             // printer's resolution rather than the screen's.
-            graphics = printDoc.PrinterSettings.CreateMeasurementGraphics();
+            graphics = CreateMeasurementGraphics(printDoc.PrinterSettings);
+        }
+
+        /// <summary>
+        /// The printer's measurement graphics; where the runtime has none (Mono), a 100 dpi bitmap's
+        /// graphics, whose pixel is the printer page's 1/100 inch display unit.
+        /// </summary>
+        private static Graphics CreateMeasurementGraphics(PrinterSettings settings)
+        {
+            try
+            {
+                return settings.CreateMeasurementGraphics();
+            }
+            catch (NotImplementedException)
+            {
+                var bitmap = new Bitmap(1, 1);
+                bitmap.SetResolution(100, 100);
+                return Graphics.FromImage(bitmap);
+            }
         }
 
         public LayoutSize CalulateTextSize(PrintZone pz)
@@ -73,7 +91,7 @@ namespace ZALROZA.Core.Printing.VoucherTemplating
             this.docPropAreSet = true;
             // Rebuilds the measurement graphics from the document's current printer settings, so
             // measurements follow any printer change made before this call.
-            this.graphics = Document.PrinterSettings.CreateMeasurementGraphics();
+            this.graphics = CreateMeasurementGraphics(Document.PrinterSettings);
         }
 
         public float TextHeight(string content, Style style, float maxWidth)

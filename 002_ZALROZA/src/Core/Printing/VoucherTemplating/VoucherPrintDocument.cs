@@ -56,6 +56,9 @@ namespace ZALROZA.Core.Printing.VoucherTemplating
             // Each call prints one page. Dequeue throws if the queue is empty, and HasMorePages
             // stays true while pages remain in the queue.
             base.OnPrintPage(e);
+            // Mono's print graphics place text in points whatever the page unit (and clip it at the
+            // other scale, which hides it); in points, zones, images and text line up.
+            if (Type.GetType("Mono.Runtime") != null) e.Graphics.PageUnit = GraphicsUnit.Point;
 
             IEnumerable<PrintZone> pageContents = Pages.Dequeue();
             if (pageContents != null)
