@@ -85,6 +85,13 @@ namespace ZALROZA.Core.Printing.VoucherTemplating.TfvDataHelper
             // Non-DateTime input becomes an empty string; the time part is dropped.
             customConversion[conversionKey] = sdte => (sdte is DateTime) ? ((DateTime)sdte).ToString("dd/MM/yyyy") : string.Empty;
 
+            // The PI V3 card details hold Type and Brand as text ("CREDIT", "VISA"), these classes as
+            // enums; an unknown brand becomes UNKNOWN, an unknown type the first one.
+            conversionKey = Tuple.Create(typeof(string), typeof(TaxfreeVoucherDataVoucherDataRefundDataRefundDetailsCardDetailsType));
+            customConversion[conversionKey] = t => Enum.TryParse(t?.ToString(), true, out TaxfreeVoucherDataVoucherDataRefundDataRefundDetailsCardDetailsType r) ? r : default(TaxfreeVoucherDataVoucherDataRefundDataRefundDetailsCardDetailsType);
+            conversionKey = Tuple.Create(typeof(string), typeof(TaxfreeVoucherDataVoucherDataRefundDataRefundDetailsCardDetailsBrand));
+            customConversion[conversionKey] = b => Enum.TryParse(b?.ToString(), true, out TaxfreeVoucherDataVoucherDataRefundDataRefundDetailsCardDetailsBrand r) ? r : TaxfreeVoucherDataVoucherDataRefundDataRefundDetailsCardDetailsBrand.UNKNOWN;
+
             return customConversion;
         }
     }
