@@ -1,16 +1,33 @@
+using System;
 using System.IO;
 using Xunit;
 
 namespace ZALROZA.Tests
 {
+    /// <summary>
+    /// The response-file bridge starting ZALROZA.exe (copied with its config into a temporary folder, as a
+    /// till installs it) against the PI stand-in that build-and-test.sh starts on 127.0.0.1:8731.
+    /// </summary>
     public class CaptureCommandOutputTests
     {
         [Fact]
-        public void Reprint_WithoutZalrozaExe_Throws_BeforeAnyResponseFile()
+        public void GetRefundAmount_WritesTheRefundOfInvoice1ToResponseY2()
         {
-            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
-            Assert.ThrowsAny<System.Exception>(() => CaptureCommandOutput.Program.Reprint(dir, "1"));
-            Assert.False(File.Exists(Path.Combine(dir, "ResponseY2.Txt")));
+            var bin = Path.GetDirectoryName(typeof(CaptureCommandOutputTests).Assembly.Location);
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "zalroza-bridge-" + Guid.NewGuid().ToString("N"))).FullName;
+            foreach (var file in Directory.GetFiles(bin))
+                File.Copy(file, Path.Combine(dir, Path.GetFileName(file)));
+            foreach (var file in Directory.GetFiles(Path.Combine(bin, "config"), "*", SearchOption.AllDirectories))
+            {
+                var target = Path.Combine(dir, file.Substring(bin.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(file, target);
+            }
+
+            CaptureCommandOutput.Program.GetRefundAmount(dir, "NORMAL", Path.Combine(dir, "config", "TaxFree"), "");
+
+            // Invoice1.xml: VAT 70.00 on 420.00, less the 20 % fee 14.00.
+            Assert.Equal("56.00", File.ReadAllText(Path.Combine(dir, "ResponseY2.Txt")).Trim());
         }
     }
 }
