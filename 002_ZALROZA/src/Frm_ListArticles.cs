@@ -33,6 +33,11 @@ namespace ZALROZA
         public Frm_ListArticles()
         {
             InitializeComponent();
+            // Under Mono a row's inherited style lacks the grid's default font, which the row
+            // painting reads (InheritedRowStyle.Font); the row styles are given it.
+            DGviewLstTicket.RowsDefaultCellStyle.Font = DGviewLstTicket.RowsDefaultCellStyle.Font ?? DGviewLstTicket.DefaultCellStyle.Font;
+            DGviewLstTicket.AlternatingRowsDefaultCellStyle.Font = DGviewLstTicket.AlternatingRowsDefaultCellStyle.Font ?? DGviewLstTicket.DefaultCellStyle.Font;
+            DGviewLstTicket.RowTemplate.DefaultCellStyle.Font = DGviewLstTicket.RowTemplate.DefaultCellStyle.Font ?? DGviewLstTicket.DefaultCellStyle.Font;
         }
 
         private void Frm_ListArticles_Load(object sender, EventArgs e)
