@@ -38,6 +38,13 @@ namespace ZALROZA
             DGviewLstTicket.RowsDefaultCellStyle.Font = DGviewLstTicket.RowsDefaultCellStyle.Font ?? DGviewLstTicket.DefaultCellStyle.Font;
             DGviewLstTicket.AlternatingRowsDefaultCellStyle.Font = DGviewLstTicket.AlternatingRowsDefaultCellStyle.Font ?? DGviewLstTicket.DefaultCellStyle.Font;
             DGviewLstTicket.RowTemplate.DefaultCellStyle.Font = DGviewLstTicket.RowTemplate.DefaultCellStyle.Font ?? DGviewLstTicket.DefaultCellStyle.Font;
+            // Mono does not size new rows by AutoSizeRowsMode (AllCells); bound rows get at least
+            // the height of a line of that font.
+            DGviewLstTicket.DataBindingComplete += (s, e) =>
+            {
+                foreach (DataGridViewRow row in DGviewLstTicket.Rows)
+                    row.MinimumHeight = DGviewLstTicket.DefaultCellStyle.Font.Height + 8;
+            };
         }
 
         private void Frm_ListArticles_Load(object sender, EventArgs e)
