@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using Xunit;
 using ZALROZA.Core;
 using ZALROZA.Core.Configuration;
@@ -45,11 +46,23 @@ namespace ZALROZA.Tests
             Assert.Equal(LaunchMode.Command, cto.WindowMode);
             var execute = typeof(ZALROZA.Program).GetMethod("ExecuteCommand", BindingFlags.NonPublic | BindingFlags.Static);
             var console = Console.Out;
-            var output = new StringWriter();
+            var output = new ThreadWriter(console);
             Console.SetOut(output);
             try { execute.Invoke(null, new object[] { cto }); }
             finally { Console.SetOut(console); Environment.ExitCode = 0; }
             return (output.ToString().Trim(), cto.ExitCode);
+        }
+
+        /// <summary>Keeps what this thread writes; what the runner's other threads write goes on to the console.</summary>
+        class ThreadWriter : StringWriter
+        {
+            readonly TextWriter other;
+            readonly int thread = Thread.CurrentThread.ManagedThreadId;
+            public ThreadWriter(TextWriter other) { this.other = other; }
+            bool Mine => Thread.CurrentThread.ManagedThreadId == thread;
+            public override void Write(char value) { if (Mine) base.Write(value); else other.Write(value); }
+            public override void Write(string value) { if (Mine) base.Write(value); else other.Write(value); }
+            public override void Write(char[] buffer, int index, int count) { if (Mine) base.Write(buffer, index, count); else other.Write(buffer, index, count); }
         }
 
         [Fact]
