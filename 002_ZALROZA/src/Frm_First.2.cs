@@ -52,12 +52,12 @@ namespace ZALROZA
         }
 
         /// <summary>
-        /// Assumes an alert was selected first; with nothing stored in Tag the cast yields null and
-        /// the assignment throws.
+        /// Writes the condition back to the alert selected in the list; with no alert selected
+        /// there is nothing to write to.
         /// </summary>
         private void mtxtMoney_Validated(object sender, System.EventArgs e)
         {
-            ((Alert)mtxtMoney.Tag).Condition = mtxtMoney.Text;
+            if (mtxtMoney.Tag is Alert alert) alert.Condition = mtxtMoney.Text;
         }
 
         private void btnProxyConfig_Click(object sender, System.EventArgs e)

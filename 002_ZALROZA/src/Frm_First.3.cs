@@ -44,18 +44,19 @@ namespace ZALROZA
             string directory = Path.Combine(SettingManager.CONFIG_FOLDER_PATH, "Logo");
             try
             {
-                // A logo is written only when no file of that name exists in the Logo folder, so
-                // an existing file is never overwritten. All three labels take the image currently
-                // in pbNewLogo.
-                if (!File.Exists(Path.Combine(directory, lblAppLogo.Text)))
+                // A logo is written only when a name is set and no file of that name exists in the
+                // Logo folder, so an existing file is never overwritten. All three labels take the
+                // image currently in pbNewLogo.
+                Directory.CreateDirectory(directory);
+                if (!string.IsNullOrEmpty(lblAppLogo.Text) && !File.Exists(Path.Combine(directory, lblAppLogo.Text)))
                 {
                     pbNewLogo.Image.Save(Path.Combine(directory, lblAppLogo.Text));
                 }
-                if (!File.Exists(Path.Combine(directory, lblVoucherLogo.Text)))
+                if (!string.IsNullOrEmpty(lblVoucherLogo.Text) && !File.Exists(Path.Combine(directory, lblVoucherLogo.Text)))
                 {
                     pbNewLogo.Image.Save(Path.Combine(directory, lblVoucherLogo.Text));
                 }
-                if (!File.Exists(Path.Combine(directory, lblLogo.Text)))
+                if (!string.IsNullOrEmpty(lblLogo.Text) && !File.Exists(Path.Combine(directory, lblLogo.Text)))
                 {
                     pbNewLogo.Image.Save(Path.Combine(directory, lblLogo.Text));
                 }
