@@ -16,7 +16,7 @@ sleep 1
 rc=0; passed=0; failed=0
 for dll in tests/*/bin/Release/*.Tests.dll; do
   xml=$(mktemp)
-  mono "$runner" "$dll" -noappdomain -xml "$xml" || rc=1
+  xvfb-run -a mono "$runner" "$dll" -noappdomain -xml "$xml" || rc=1
   t=$(grep -o 'total="[0-9]*"' "$xml" | head -1 | tr -dc 0-9); f=$(grep -o 'failed="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
   passed=$((passed + ${t:-0} - ${f:-0})); failed=$((failed + ${f:-0}))
 done

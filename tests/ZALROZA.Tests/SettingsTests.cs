@@ -1,0 +1,118 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using Xunit;
+using ZALROZA.Core.Configuration;
+using ZALROZA.Core.PI;
+
+namespace ZALROZA.Tests
+{
+    /// <summary>
+    /// The settings screen (Frm_First) on the fixture's copy of the shipped config folder, against the PI
+    /// stand-in on 127.0.0.1:8731. The form needs a display (build-and-test.sh runs the tests under xvfb-run).
+    /// The process-wide settings take the folder's files for each test and get their own back afterwards.
+    /// </summary>
+    [Collection("Core")]
+    public class SettingsTests : IClassFixture<PiConfigFixture>, IDisposable
+    {
+        readonly PiConfigFixture config;
+        readonly string previousFolder = SettingManager.CONFIG_FOLDER_PATH;
+        readonly ISettingManager settings = SettingManager.Instance;
+        readonly (CountrySetting, LocalSetting, CountryCodes, PISettingData) previous;
+
+        public SettingsTests(PiConfigFixture config)
+        {
+            this.config = config;
+            previous = (settings.Country, settings.Local, settings.CountryList, settings.PISettings);
+            SettingManager.CONFIG_FOLDER_PATH = config.ConfigFolder;
+            var loaded = new SettingManager();
+            (settings.Country, settings.Local, settings.CountryList, settings.PISettings) = (loaded.Country, loaded.Local, loaded.CountryList, loaded.PISettings);
+        }
+
+        public void Dispose()
+        {
+            (settings.Country, settings.Local, settings.CountryList, settings.PISettings) = previous;
+            SettingManager.CONFIG_FOLDER_PATH = previousFolder;
+        }
+
+        XElement Read(string name) => XElement.Load(Path.Combine(config.ConfigFolder, name));
+
+        static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
+
+        /// <summary>Runs a click that opens a message box and answers the box when it shows.</summary>
+        static void ClickAndAnswer(Button button, DialogResult answer)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is Frm_First));
+                if (box != null) { timer.Stop(); box.DialogResult = answer; }
+            };
+            timer.Start();
+            button.PerformClick();
+            timer.Dispose();
+        }
+
+        [Fact]
+        public void Save_WritesTheLocalAndCountryTabsToTheConfigFiles_AndTheNextOpeningShowsThem()
+        {
+            using (var form = new Frm_First())
+            {
+                form.Show();
+                Find<TextBox>(form, "Ch_TerminalID").Text = "7";
+                Find<RadioButton>(form, "rbServiceLMode").Checked = true;
+                Find<TextBox>(form, "Ch_MiniAmount").Text = "200.00";
+                Find<Button>(form, "btSave").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            Assert.Equal("7", Read("ZALROZA_Local.xml").Element("TerminalID").Value);
+            Assert.Equal("true", Read("ZALROZA_Local.xml").Element("IsInLiveMode").Value);
+            Assert.Equal("200.00", Read("ZALROZA_Country.xml").Element("Minimum_Amount").Value);
+            Assert.False(File.Exists(Path.Combine(config.ConfigFolder, "Logo")));
+
+            var reloaded = new SettingManager();
+            (settings.Country, settings.Local) = (reloaded.Country, reloaded.Local);
+            using (var form = new Frm_First())
+            {
+                form.Show();
+                Assert.Equal("7", Find<TextBox>(form, "Ch_TerminalID").Text);
+                Assert.True(Find<RadioButton>(form, "rbServiceLMode").Checked);
+            }
+        }
+
+        [Fact]
+        public void ConnectionTest_AnswersFromTheRunningServer_AndFailsWhenNoneListens()
+        {
+            Assert.False(string.IsNullOrEmpty(FenviRiaAPI.Instance.HelloWorld(30000, settings.Local.PiTestWebServicesAddress)));
+
+            var stopped = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            stopped.Start();
+            var port = ((System.Net.IPEndPoint)stopped.LocalEndpoint).Port;
+            stopped.Stop();
+            Assert.ThrowsAny<Exception>(() => FenviRiaAPI.Instance.HelloWorld(30000, $"http://127.0.0.1:{port}/PIWebService.asmx"));
+        }
+
+        [Fact]
+        public void ForcedUpdate_WritesTheServersStoreConfigAndCountries()
+        {
+            settings.Local.SiteName = "Old name";
+            settings.CountryList.Countries.RemoveAll(c => c.Iso == 840);
+            settings.SaveSettings();
+
+            using (var form = new Frm_First())
+            {
+                form.Show();
+                Find<TabControl>(form, "tabParam").SelectTab("tabWeb");
+                ClickAndAnswer(Find<Button>(form, "btnUpdateConfig"), DialogResult.Yes);
+                Assert.Equal("Store 12345", Find<TextBox>(form, "Ch_SiteName").Text);
+                form.Close();
+            }
+
+            Assert.Equal("Store 12345", Read("ZALROZA_Local.xml").Element("SiteName").Value);
+            Assert.Contains(Read("CountryCodesISO.xml").Descendants("ISO"), e => e.Value == "840");
+        }
+    }
+}
