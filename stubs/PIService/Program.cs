@@ -5,7 +5,12 @@
 // local names. Invoices, vouchers and customers are kept in memory; every reply is computed from
 // the request and that state. Service errors come back as a server_client_data envelope, faults
 // as HTTP 500 soap:Fault.
-// Start: mono PIServiceStandIn.exe <port>
+// A voucher (create, insert, reprint) and a credit note (void, reprint of a voided voucher) come back
+// in the reply kind the server is set to send, as a server is configured for its tills:
+//   lines     taxfree_voucher_data with print lines (a void answers error "0", no document);
+//   data      TaxfreeVoucherData, the structured data a layout prints (V3 for a credit note);
+//   document  TaxFreeVoucherDocument: the voucher data and the voucher form, a one-page PDF written here.
+// Start: mono PIServiceStandIn.exe <port> [--voucher-reply lines|data|document]   (default lines)
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -21,6 +26,11 @@ namespace PIServiceStandIn
     {
         static readonly XNamespace SoapNs = "http://schemas.xmlsoap.org/soap/envelope/";
         static readonly XNamespace StoreConfigNs = "http://tempuri.org/SC_store_config.xsd";
+        // TaxfreeVoucherData: the voucher's namespace; a V3 credit note spreads its parts over three.
+        static readonly XNamespace VoucherNs = "http://pi.taxfree.example/XSD/TaxfreeVoucherData.xsd";
+        static readonly XNamespace V3Ns = "http://pi.taxrefund.example/XSD/V3/TaxfreeVoucherData.xsd";
+        static readonly XNamespace V3PartsNs = "http://vouchers.example/XSD/V3/TaxfreeVoucherData.xsd";
+        static readonly XNamespace V3CustomerNs = "http://pi.ixbevo.com/XSD/V3/TaxfreeVoucherData.xsd";
         static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
 
         /// <summary>Share of the refundable VAT kept as handling fee.</summary>
@@ -58,7 +68,7 @@ namespace PIServiceStandIn
 
         class Voucher
         {
-            public string Number, Barcode, RefundCode, Formula, StoreId;
+            public string Number, Barcode, RefundCode, Formula, StoreId, VoidNumber;
             public int Sequence; public DateTime Date, VoidDate; public bool Voided;
             public List<Invoice> Invoices; public XElement Customer;
             public decimal Incl, Excl, Vat, Eligible, Fee, Refund;
@@ -67,15 +77,22 @@ namespace PIServiceStandIn
         static readonly Dictionary<string, Invoice> invoices = new Dictionary<string, Invoice>();
         static readonly List<Voucher> vouchers = new List<Voucher>();
         static readonly Dictionary<string, XElement> customers = new Dictionary<string, XElement>();
-        static int voucherSequence, authorisationSequence;
+        static int voucherSequence, authorisationSequence, creditNoteSequence;
+
+        /// <summary>The reply kind for vouchers and credit notes: lines, data or document.</summary>
+        static string voucherReply = "lines";
 
         static void Main(string[] args)
         {
-            var port = int.Parse(args[0]);
+            var port = int.Parse(args.First(a => !a.StartsWith("--")));
+            var kind = Array.IndexOf(args, "--voucher-reply");
+            if (kind >= 0) voucherReply = args[kind + 1];
+            if (!new[] { "lines", "data", "document" }.Contains(voucherReply))
+                throw new ArgumentException("--voucher-reply takes lines, data or document");
             var listener = new HttpListener();
             listener.Prefixes.Add($"http://127.0.0.1:{port}/");
             listener.Start();
-            Console.WriteLine($"PI stand-in listening on http://127.0.0.1:{port}/");
+            Console.WriteLine($"PI stand-in listening on http://127.0.0.1:{port}/ (voucher replies: {voucherReply})");
             // One request at a time, so the state needs no locking.
             while (true)
                 Handle(listener.GetContext());
@@ -187,7 +204,10 @@ namespace PIServiceStandIn
             if (voucher.Voided) return Status("6", $"Voucher {voucher.Number} is already voided.");
             voucher.Voided = true;
             voucher.VoidDate = DateTime.Now;
-            return Status("0", $"Voucher {voucher.Number} voided.");
+            var document = Val(req, "void_document_number");
+            voucher.VoidNumber = string.IsNullOrEmpty(document) ? $"CN{++creditNoteSequence:D6}" : document;
+            // A server that sends print lines only confirms the void; the others send the credit note.
+            return voucherReply == "lines" ? Status("0", $"Voucher {voucher.Number} voided.") : VoucherReply(voucher, false);
         }
 
         static string ReprintVoucher(XElement req)
@@ -407,21 +427,33 @@ namespace PIServiceStandIn
 
         static Voucher FindVoucher(XElement req)
         {
-            var barcode = Val(req, "voucher_barcode");
-            var number = Val(req, "voucher_number");
-            if (!string.IsNullOrEmpty(barcode) || !string.IsNullOrEmpty(number))
-                return vouchers.LastOrDefault(v => (!string.IsNullOrEmpty(barcode) && v.Barcode == barcode) || (!string.IsNullOrEmpty(number) && v.Number == number));
+            // The void screen sends what its search box holds, a voucher number or a barcode, as voucher_barcode.
+            var keys = new[] { Val(req, "voucher_barcode"), Val(req, "voucher_number") }.Where(k => !string.IsNullOrEmpty(k)).ToList();
+            if (keys.Count > 0)
+                return vouchers.LastOrDefault(v => keys.Contains(v.Barcode) || keys.Contains(v.Number));
             var invoiceBarcode = Val(req, "invoice_barcode");
             return !string.IsNullOrEmpty(invoiceBarcode) && invoices.TryGetValue(invoiceBarcode, out var i) ? i.Voucher : null;
         }
 
-        /// <summary>The voucher as taxfree_voucher_data, with the lines a thermal printer prints (two-digit format code + text).</summary>
+        /// <summary>The voucher (a credit note once voided) in the reply kind the server sends.</summary>
         static string VoucherReply(Voucher v, bool reprint)
+        {
+            var print = PrintLines(v, reprint);
+            if (voucherReply == "data") return v.Voided ? CreditNoteData(v) : VoucherData(v);
+            if (voucherReply == "document") return VoucherDocument(v, print);
+            return LinesReply(v, print);
+        }
+
+        /// <summary>The lines a thermal printer prints (two-digit format code + text).</summary>
+        static List<string> PrintLines(Voucher v, bool reprint)
         {
             var print = new List<string> { "10TAX FREE VOUCHER" };
             if (reprint) print.Add("09DUPLICATE");
             if (v.Voided) print.Add($"10VOIDED {v.VoidDate:dd/MM/yyyy HH:mm}");
+            if (v.Voided) print.Add($"10CREDIT NOTE {v.VoidNumber}");
             print.Add($"05Voucher: {v.Number}   {v.Date:dd/MM/yyyy HH:mm}");
+            print.Add($"05Store: {StoreName(v)}");
+            if (v.Customer != null) print.Add($"05Traveller: {Val(v.Customer, "customer_first_name")} {Val(v.Customer, "customer_last_name")}");
             print.AddRange(v.Invoices.Select(i => $"05Invoice {i.Number}: {Amount(Lines(i).Sum(l => Dec(l, "item_gross_amount")))}"));
             print.Add($"05Price incl. VAT: {Amount(v.Incl)}");
             print.Add($"05VAT: {Amount(v.Vat)}");
@@ -429,7 +461,12 @@ namespace PIServiceStandIn
             print.Add($"02Refund: {Amount(v.Refund)}");
             print.Add($"11{v.Barcode}");
             print.Add("13");
-            return Xml(new XElement("taxfree_voucher_data",
+            return print;
+        }
+
+        /// <summary>The voucher as taxfree_voucher_data, with its print lines.</summary>
+        static string LinesReply(Voucher v, List<string> print) =>
+            Xml(new XElement("taxfree_voucher_data",
                 new XElement("voucher_data",
                     new XElement("voucher_number", v.Number),
                     new XElement("barcode_data", v.Barcode),
@@ -440,11 +477,139 @@ namespace PIServiceStandIn
                     new XElement("vat_amount", Amount(v.Vat)),
                     new XElement("admin_fee", Amount(v.Fee)),
                     new XElement("refund_amount", Amount(v.Refund)),
-                    new XElement("topos_amount", Amount(v.RefundCode.StartsWith("06") ? v.Refund : 0)),
+                    new XElement("topos_amount", Amount(Topos(v))),
                     new XElement("sequence_number", v.Sequence),
                     new XElement("invoice_barcodes", v.Invoices.Select(i => new XElement("invoice_barcode", i.Barcode)))),
                 new XElement("voucher_lines", print.Select(p => new XElement("print_line", p)))));
+
+        /// <summary>The voucher as TaxfreeVoucherData: its amounts, invoices and their line items (by invoice number).</summary>
+        static string VoucherData(Voucher v)
+        {
+            XElement E(string name, params object[] content) => new XElement(VoucherNs + name, content);
+            return Xml(E("TaxfreeVoucherData",
+                E("XmlMessageType", "TaxfreeVoucherData"),
+                E("VoucherData",
+                    E("VoucherNumber", v.Number),
+                    E("BarcodeData", v.Barcode),
+                    E("NumberOfInvoices", v.Invoices.Count),
+                    E("PriceInclVat", Amount(v.Incl)),
+                    E("PriceExclVat", Amount(v.Excl)),
+                    E("VatEligibleAmount", Amount(v.Eligible)),
+                    E("VatAmount", Amount(v.Vat)),
+                    E("AdminFee", Amount(v.Fee)),
+                    E("ToposAmount", Amount(Topos(v))),
+                    E("RefundData", E("Amount", Amount(v.Refund)), E("Code", v.RefundCode)),
+                    v.Invoices.Select(i => E("Invoices",
+                        E("Number", i.Number), E("Barcode", i.Barcode), E("TransactionDate", i.Date.ToString("yyyy-MM-dd", Inv)),
+                        E("NumberOfItems", Lines(i).Count()))),
+                    v.Invoices.SelectMany(i => Lines(i).Select(l => E("LineItems", LineItem(VoucherNs, l, i)))))));
         }
+
+        /// <summary>The credit note of a voided voucher as V3 TaxfreeVoucherData (refund data and invoices in the parts'
+        /// namespace, the customer in its own, as the V3 classes read them).</summary>
+        static string CreditNoteData(Voucher v)
+        {
+            XElement E(string name, params object[] content) => new XElement(V3Ns + name, content);
+            XElement P(string name, params object[] content) => new XElement(V3PartsNs + name, content);
+            XElement C(string name, params object[] content) => new XElement(V3CustomerNs + name, content);
+            var c = v.Customer;
+            return Xml(E("TaxfreeVoucherData",
+                E("XmlMessageType", "TaxfreeVoucherData"),
+                E("MerchantData", E("Name", StoreName(v)), E("CustomerStoreId", v.StoreId)),
+                E("VoucherData",
+                    E("VoucherNumber", v.Number),
+                    E("BarcodeData", v.Barcode),
+                    E("VoucherDate", Date(v.Date)),
+                    E("SalesDate", Date(v.Invoices.Min(i => i.Date))),
+                    E("NumberOfInvoices", v.Invoices.Count),
+                    E("PriceInclVat", Amount(v.Incl)),
+                    E("PriceExclVat", Amount(v.Excl)),
+                    E("VatEligibleAmount", Amount(v.Eligible)),
+                    E("VatAmount", Amount(v.Vat)),
+                    E("AdminFee", Amount(v.Fee)),
+                    E("ToposAmount", Amount(Topos(v))),
+                    E("VoucherFormula", v.Formula),
+                    E("RefundData", P("Amount", Amount(v.Refund)), P("Code", v.RefundCode)),
+                    v.Invoices.Select(i => E("Invoices",
+                        P("Number", i.Number), P("Barcode", i.Barcode), P("TransactionDateTime", Date(i.Date)), P("NumberOfItems", Lines(i).Count()),
+                        Lines(i).Select(l => P("LineItems", LineItem(V3Ns, l, i))))),
+                    c == null ? null : E("CustomerData",
+                        C("ID", Val(c, "customer_id")),
+                        C("Name", C("Title", Val(c, "customer_title")), C("FirstName", Val(c, "customer_first_name")), C("LastName", Val(c, "customer_last_name"))),
+                        C("PassportNumber", Val(c, "passport_number")),
+                        C("Email", Val(c, "email"))),
+                    E("VoidDocumentNumber", v.VoidNumber))));
+        }
+
+        /// <summary>A line item of an invoice as TaxfreeVoucherData carries it.</summary>
+        static IEnumerable<XElement> LineItem(XNamespace ns, XElement line, Invoice invoice)
+        {
+            var quantity = Val(line, "item_quantity") == null ? 1 : Dec(line, "item_quantity");
+            var gross = Dec(line, "item_gross_amount");
+            yield return new XElement(ns + "Number", Int(Val(line, "item_number")));
+            yield return new XElement(ns + "Description", Val(line, "item_description"));
+            yield return new XElement(ns + "VatRate", Amount(Dec(line, "item_vat_rate")));
+            yield return new XElement(ns + "NetAmount", Amount(Dec(line, "item_net_amount")));
+            yield return new XElement(ns + "GrossAmount", Amount(gross));
+            yield return new XElement(ns + "VatAmount", Amount(Dec(line, "item_vat_amount")));
+            yield return new XElement(ns + "IndividualValue", Amount(Val(line, "individual_item_value") != null ? Dec(line, "individual_item_value")
+                : quantity == 0 ? 0 : Math.Round(gross / quantity, 2)));
+            yield return new XElement(ns + "Quantity", (uint)Math.Round(quantity));
+            yield return new XElement(ns + "InvoiceNumber", invoice.Number);
+            yield return new XElement(ns + "MerchandiseGroup", Val(line, "merchandise_group"));
+        }
+
+        /// <summary>The voucher as TaxFreeVoucherDocument: its data and the voucher form, a PDF of its print lines.</summary>
+        static string VoucherDocument(Voucher v, List<string> print)
+        {
+            var text = print.Where(p => p.Length > 2).Select(p => p.StartsWith("11") ? "Barcode: " + p.Substring(2) : p.Substring(2));
+            return Xml(new XElement("TaxFreeVoucherDocument",
+                new XElement("VoucherData",
+                    new XElement("VoucherNumber", v.Number),
+                    new XElement("BarcodeData", v.Barcode),
+                    new XElement("NumberOfInvoices", v.Invoices.Count),
+                    new XElement("PriceInclVat", Amount(v.Incl)),
+                    new XElement("PriceExclVat", Amount(v.Excl)),
+                    new XElement("VatEligibleAmount", Amount(v.Eligible)),
+                    new XElement("VatAmount", Amount(v.Vat)),
+                    new XElement("AdminFee", Amount(v.Fee)),
+                    new XElement("RefundAmount", Amount(v.Refund)),
+                    new XElement("ToposAmount", Amount(Topos(v))),
+                    new XElement("InvoicesBarcodes", v.Invoices.Select(i => new XElement("Barcode", i.Barcode)))),
+                new XElement("VoucherForm", new XElement("FormData", Convert.ToBase64String(Pdf(text))))));
+        }
+
+        /// <summary>A PDF 1.4 file of one A4 page showing the lines top down in Helvetica.</summary>
+        static byte[] Pdf(IEnumerable<string> lines)
+        {
+            // Latin-1 keeps one byte a char, so string lengths are byte offsets; other chars print as '?'.
+            string Literal(string t) => "(" + new string(t.Select(ch => ch > 255 ? '?' : ch).ToArray()).Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)") + ")";
+            var content = "BT /F1 12 Tf 16 TL 56 780 Td\n" + string.Concat(lines.Select(l => Literal(l) + " Tj T*\n")) + "ET";
+            var objects = new[]
+            {
+                "<< /Type /Catalog /Pages 2 0 R >>",
+                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 4 0 R >> >> /Contents 5 0 R >>",
+                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>",
+                $"<< /Length {content.Length} >>\nstream\n{content}\nendstream",
+            };
+            var pdf = new StringBuilder("%PDF-1.4\n");
+            var offsets = new List<int>();
+            for (int i = 0; i < objects.Length; i++)
+            {
+                offsets.Add(pdf.Length);
+                pdf.Append($"{i + 1} 0 obj\n{objects[i]}\nendobj\n");
+            }
+            var xref = pdf.Length;
+            pdf.Append($"xref\n0 {objects.Length + 1}\n0000000000 65535 f \n");
+            foreach (var offset in offsets) pdf.Append($"{offset:D10} 00000 n \n");
+            pdf.Append($"trailer\n<< /Size {objects.Length + 1} /Root 1 0 R >>\nstartxref\n{xref}\n%%EOF\n");
+            return Encoding.GetEncoding(28591).GetBytes(pdf.ToString());
+        }
+
+        static decimal Topos(Voucher v) => v.RefundCode.StartsWith("06") ? v.Refund : 0;
+
+        static string StoreName(Voucher v) => $"Store {v.StoreId}";
 
         /// <summary>A customer as retrieve_voucher_details and server_invoice_data carry it.</summary>
         static XElement CustomerOut(XElement c)
