@@ -715,7 +715,7 @@ namespace ZALROZA
                         object data = null;
                         // When the XML carries this marker, the server has sent a finished PDF as
                         // base64, and no layout rendering is done.
-                        if (voucherXml.Contains("TaxFree Voucher Document"))
+                        if (voucherXml.Contains("TaxFreeVoucherDocument"))
                         {
                             ZalrozaLogger.Instance.LogMessage("Pdf printing of voucher started.");
                             TaxFreeVoucherDocument voucherDocument = Utilities.DeserializeData<TaxFreeVoucherDocument>(voucherXml);
@@ -942,7 +942,10 @@ namespace ZALROZA
             pnlRefundMethod.Enabled = !display;
             pnlTab.Enabled = !display;
             pnlLoader.Visible = display;
-            Application.DoEvents();
+            // Once the form has closed (after a print or void) there is nothing to repaint, and
+            // under Mono a DoEvents then takes the closing form's quit message from Application.Run.
+            if (!IsDisposed)
+                Application.DoEvents();
         }
 
         private void oposPrinterAsync_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
