@@ -154,9 +154,10 @@ namespace ZALROZA.Core.UI
             get
             {
                 if (!_isBindable || !_checkAll) return string.Empty;
+                // A chosen method needs its refund option (card type, cash centre, ...).
                 return Rfd.Method == RefundMethod.UNKNOWN
                     ? _validator.ValidateField(null, "RefundOption")
-                    : _validator.ValidateField(Rfd.RefundCode, "RefundOption");
+                    : _validator.ValidateField(Rfd.RefundCode, "RefundOption", null, true);
             }
         }
 
@@ -214,7 +215,8 @@ namespace ZALROZA.Core.UI
                     : raw is PaymentDetail p ? p.Name
                     : raw?.ToString();
                 if (!_checkAll && string.IsNullOrEmpty(value)) return string.Empty;
-                return _validator.ValidateField(value, attr.AppField, GetValidationFunc(attr.ValFuncKey, prop.Name));
+                var field = attr.AppField;
+                return _validator.ValidateField(value, field, GetValidationFunc(attr.ValFuncKey, prop.Name), IsRequired(field));
             }
         }
 
@@ -250,6 +252,19 @@ namespace ZALROZA.Core.UI
             }
         }
         #endregion
+
+        /// <summary>
+        /// A field's RequiredCondition, "{{Path.To.Value |match:pattern }}", makes it mandatory when
+        /// the voucher's value at that path matches the pattern (card number for a card refund code).
+        /// </summary>
+        private bool IsRequired(Field field)
+        {
+            var condition = Regex.Match(field?.RequiredCondition ?? string.Empty, @"^{{\s*([\w.]+)\s*\|\s*match:(.*?)\s*}}$");
+            if (!condition.Success) return false;
+            var property = ZALROZA.Program.GetPropertyAndOwner<object>(_voucher, condition.Groups[1].Value);
+            var text = property?.Item1?.GetValue(property.Item2, null) as string;
+            return !string.IsNullOrEmpty(text) && Regex.IsMatch(text, condition.Groups[2].Value);
+        }
 
         private bool Is(RefundMethod method)
         {

@@ -53,10 +53,10 @@ namespace ZALROZA
             Shown += (s, e) => txtData?.Focus();
         }
 
-        /// <summary>What the reader typed.</summary>
+        /// <summary>What the reader typed, each Enter as CR LF (as a Windows text box holds it; Mono's holds LF).</summary>
         public string RawData
         {
-            get { return txtData?.Text ?? string.Empty; }
+            get { return (txtData?.Text ?? string.Empty).Replace("\r\n", "\n").Replace("\n", "\r\n"); }
         }
 
         /// <summary>The signature drawn, as a bitmap.</summary>
