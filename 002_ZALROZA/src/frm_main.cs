@@ -541,13 +541,13 @@ namespace ZALROZA
             Input_Nationality.DisplayMember = "NAME";
             Input_Nationality.ValueMember = "ISO";
 
-            // Three combos share one list instance. Using the same data source object may tie
-            // their selections together through a shared binding context.
-            cbAltCountry_RefundOption.DataSource = nationalityOptions;
+            // Each combo gets its own copy of the list: one list shared through the form's binding
+            // context would tie their selections together.
+            cbAltCountry_RefundOption.DataSource = nationalityOptions.ToList();
             cbAltCountry_RefundOption.DisplayMember = "NAME";
             cbAltCountry_RefundOption.ValueMember = "ISO";
 
-            Input_CountryOfBirth.DataSource = nationalityOptions;
+            Input_CountryOfBirth.DataSource = nationalityOptions.ToList();
             Input_CountryOfBirth.DisplayMember = "NAME";
             Input_CountryOfBirth.ValueMember = "ISO";
 
