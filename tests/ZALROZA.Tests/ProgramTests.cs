@@ -70,9 +70,15 @@ namespace ZALROZA.Tests
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
             using (var process = Process.Start(start))
             {
-                var output = process.StandardOutput.ReadToEnd();
-                Assert.True(process.WaitForExit(120000), "ZALROZA.exe did not exit");
-                return (process.ExitCode, output);
+                var output = process.StandardOutput.ReadToEndAsync();
+                if (!process.WaitForExit(120000))
+                {
+                    // A window left open (an error box) would hold the run; it is closed.
+                    process.Kill();
+                    Assert.True(false, "ZALROZA.exe did not exit");
+                }
+                output.Wait(10000);
+                return (process.ExitCode, output.IsCompleted ? output.Result : string.Empty);
             }
         }
 
