@@ -1256,7 +1256,7 @@ namespace ZALROZA
             this.Input_CountryOfBirth.BorderColor = System.Drawing.Color.Gray;
             this.Input_CountryOfBirth.BorderSize = 1;
             this.Input_CountryOfBirth.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.Input_CountryOfBirth.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.voucherBindingSource, "CountryOfBirth", true));
+            this.Input_CountryOfBirth.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.voucherBindingSource, "CountryOfBirth", true, System.Windows.Forms.DataSourceUpdateMode.Never));
             this.Input_CountryOfBirth.EnterColor = null;
             this.Input_CountryOfBirth.FlatBorderStyle = System.Windows.Forms.ButtonBorderStyle.Solid;
             this.Input_CountryOfBirth.LeaveColor = null;
@@ -1274,7 +1274,7 @@ namespace ZALROZA
             this.InputCountry.BorderColor = System.Drawing.Color.Gray;
             this.InputCountry.BorderSize = 1;
             this.InputCountry.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.InputCountry.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.voucherBindingSource, "CountryOfOrigin", true));
+            this.InputCountry.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.voucherBindingSource, "CountryOfOrigin", true, System.Windows.Forms.DataSourceUpdateMode.Never));
             this.InputCountry.EnterColor = null;
             this.InputCountry.FlatBorderStyle = System.Windows.Forms.ButtonBorderStyle.Solid;
             this.InputCountry.LeaveColor = null;
