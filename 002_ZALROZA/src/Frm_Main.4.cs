@@ -360,7 +360,7 @@ namespace ZALROZA
 
         private void btnSearchP_Click(object sender, EventArgs e)
         {
-            this.Validate();
+            this.ValidateChildren();
             SearchCustomer();
         }
 
@@ -622,7 +622,9 @@ namespace ZALROZA
         /// </summary>
         private void Bt_Valider_Click(object sender, EventArgs e)
         {
-            this.Validate();
+            // Writes the inputs to the voucher. (Mono has no ContainerControl.Validate: it prints a
+            // notice on stdout, where the voucher number goes.)
+            this.ValidateChildren();
             if (VoucherData == null || VoucherData.Invoices.Count == 0)
             {
                 MessageBoxHelper.ShowWarningMessage(FormStrings.PM_NoInvoiceLoaded);
