@@ -250,10 +250,9 @@ namespace PIServiceStandIn
 
         static string GetInvoice(XElement req)
         {
-            var barcode = Val(req, "barcode_data");
-            var number = Val(req, "invoice_number");
-            var i = !string.IsNullOrEmpty(barcode) && invoices.TryGetValue(barcode, out var found) ? found
-                : invoices.Values.FirstOrDefault(x => !string.IsNullOrEmpty(number) && x.Number == number);
+            // The void screen's invoice search sends the invoice number it was given as barcode_data.
+            var keys = new[] { Val(req, "barcode_data"), Val(req, "invoice_number") }.Where(k => !string.IsNullOrEmpty(k)).ToList();
+            var i = invoices.Values.FirstOrDefault(x => keys.Contains(x.Barcode)) ?? invoices.Values.FirstOrDefault(x => keys.Contains(x.Number));
             if (i == null) return Status("5", "Invoice not found.");
             var v = i.Voucher;
             return Xml(new XElement("server_invoice_data",
