@@ -44,8 +44,8 @@ namespace ZALROZA
                     ZalrozaLogger.Instance.LogArgumentLine(Environment.GetCommandLineArgs());
                     cto = ArgumentLineProcessor.ProcessArgumentLine(Environment.GetCommandLineArgs());
                     // Command mode starts without any window setup and attaches to the parent
-                    // console instead. Every other mode gets visual styles, plugins and the store
-                    // culture.
+                    // console instead. Every other mode gets visual styles and the store culture;
+                    // every mode registers the plugins.
                     InitStartup(cto.WindowMode != LaunchMode.Command);
                 }
                 catch (ZalrozaException zalrozaEx)
@@ -212,15 +212,16 @@ namespace ZALROZA
                 SettingManager.LOG_ENABLED = true;
                 SettingManager.LOG_PI_CALLS = true;
             }
+            // The resolver is hooked before any plugin type is loaded, so a plugin's own
+            // dependencies can be found in the plugins folder. Command mode registers them too:
+            // its transaction-file reader may come from a plugin (FROM_PLUGGIN).
+            AppDomain.CurrentDomain.AssemblyResolve += ResolvePlugginTypes;
+            RegisterPlugginsTypes();
             if (isWindowMode)
             {
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
 
-                // The resolver is hooked before any plugin type is loaded, so a plugin's own
-                // dependencies can be found in the plugins folder.
-                AppDomain.CurrentDomain.AssemblyResolve += ResolvePlugginTypes;
-                RegisterPlugginsTypes();
                 // Country_Code has to be numeric. If int.Parse throws, the exception reaches
                 // Main's general catch and aborts startup.
                 var cultureInfo = Utilities.GetCultureInfoFromCountryCode(int.Parse(SettingManager.Instance.Local.Country_Code));
