@@ -2,11 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Xunit;
 using ZALROZA.Core;
 using ZALROZA.Core.Configuration;
 using ZALROZA.Core.DataProcessor;
 using ZALROZA.Core.Pluggin;
+using ZALROZA.Core.Pluggin.ExternalInvoice;
 
 namespace ZALROZA.Tests
 {
@@ -136,21 +138,32 @@ namespace ZALROZA.Tests
                 ErrorOf(() => Read(TransactionFileFormat.EXTERNAL_DB, "1002.txt", "", "-FileName:1002")));
         }
 
-        /// <summary>No plug-in in the tree implements IExternalInvoiceProcessor, so the reader cannot be made.</summary>
+        /// <summary>Without a registered IExternalInvoiceProcessor the reader cannot be made; the program's plug-in
+        /// registration gives it from the plug-in in the config's Pluggins folder.</summary>
         [Fact]
         public void FromPlugginNeedsARegisteredExternalInvoiceProcessor()
         {
             var ex = Record.Exception(() => Read(TransactionFileFormat.FROM_PLUGGIN, "plugin.xml", Sample("wincor.xml")));
             Assert.Equal("Cannot Resolve this type", (ex.InnerException ?? ex).Message);
 
-            SimpleIocContainer.Instance.Register<IExternalInvoiceProcessor, FileInvoiceProcessor>();
+            var sm = SettingManager.Instance;
+            var (previousFolder, previousPluggins) = (SettingManager.CONFIG_FOLDER_PATH, sm.Local.Pluggins);
+            SettingManager.CONFIG_FOLDER_PATH = Path.Combine(CoreSettings.Folder, "config");
+            Directory.CreateDirectory(Path.Combine(SettingManager.CONFIG_FOLDER_PATH, "Pluggins"));
+            File.Copy(typeof(FolderInvoiceProcessor).Assembly.Location,
+                Path.Combine(SettingManager.CONFIG_FOLDER_PATH, "Pluggins", "ZALROZA.Core.Pluggin.ExternalInvoice.dll"), true);
+            sm.Local.Pluggins = new List<Pluggin> { new Pluggin { Name = "ExternalInvoiceProcessor", Enable = true,
+                Assembly = "ZALROZA.Core.Pluggin.ExternalInvoice", Type = typeof(FolderInvoiceProcessor).FullName,
+                PlugginType = typeof(IExternalInvoiceProcessor).FullName } };
             try
             {
+                typeof(Program).GetMethod("RegisterPlugginsTypes", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
                 AssertBagAndScarves(Read(TransactionFileFormat.FROM_PLUGGIN, "plugin.xml", Sample("wincor.xml")), "0001234");
             }
             finally
             {
                 SimpleIocContainer.Instance.UnRegister<IExternalInvoiceProcessor>();
+                (SettingManager.CONFIG_FOLDER_PATH, sm.Local.Pluggins) = (previousFolder, previousPluggins);
             }
         }
 
@@ -179,15 +192,6 @@ namespace ZALROZA.Tests
                 var headersOnly = string.Join("\r\n", Sample("dg_taxfat.txt").Split(new[] { "\r\n" }, StringSplitOptions.None).Take(2));
                 Assert.Equal(ZalrozaErrorCode.TRANSACTION_DATA_XMLINVALID, ErrorOf(() => Read(format, "bad.txt", headersOnly, "-FileName:bad")));
             }
-        }
-    }
-
-    /// <summary>External invoice processor of the FROM_PLUGGIN test: gives the file's own text.</summary>
-    public class FileInvoiceProcessor : IExternalInvoiceProcessor
-    {
-        public string ProcessInvoice(string invoiceIdentifier)
-        {
-            return File.ReadAllText(invoiceIdentifier);
         }
     }
 }
