@@ -1,5 +1,3 @@
-using System.Xml;
-
 namespace ZALROZA.Core.DataProcessor
 {
     /// <summary>
@@ -9,9 +7,5 @@ namespace ZALROZA.Core.DataProcessor
     /// </summary>
     class WinCor : Standard
     {
-        protected override Invoice ProcessData(XmlReader xr)
-        {
-            return base.ProcessData(xr);
-        }
     }
 }
