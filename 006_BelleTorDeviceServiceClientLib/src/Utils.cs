@@ -14,8 +14,9 @@ namespace BelleTor.DeviceService.ClientLib
 
     /// <summary>
     /// Turns a JSON message of the device service into its DTO: the "type" tag names the event
-    /// class, "heartbeat" gives a plain BaseCommunicationObject, no tag a DeviceServiceResponse.
-    /// Text that is no JSON object gives a failed DeviceServiceResponse carrying the text.
+    /// class, any other tag ("heartbeat") a plain BaseCommunicationObject, no tag a
+    /// DeviceServiceResponse. Text that is no JSON object gives a failed DeviceServiceResponse
+    /// carrying the text.
     /// </summary>
     public static BaseCommunicationObject deserializeJsonResponse( String json )
     {
@@ -30,9 +31,7 @@ namespace BelleTor.DeviceService.ClientLib
         Type dtoType = typeof( DeviceServiceResponse );
         if( type is String )
         {
-          dtoType = (String)type == "heartbeat"
-            ? typeof( BaseCommunicationObject )
-            : typeof( BaseEvent ).Assembly.GetType( typeof( BaseEvent ).Namespace + "." + type ) ?? typeof( BaseCommunicationObject );
+          dtoType = typeof( BaseEvent ).Assembly.GetType( typeof( BaseEvent ).Namespace + "." + type ) ?? typeof( BaseCommunicationObject );
         }
         return (BaseCommunicationObject)serializer.ConvertToType( values, dtoType );
       }
