@@ -7,8 +7,6 @@
 // HelloWorld takes no parameter. Only the operations FenviRiaAPI calls are declared; the
 // *CompletedEventArgs below are the event arguments of the delegates in PISV6_4.cs.
 namespace ZALROZA.Core.PI.Services {
-    using System.Web.Services;
-    using System.Web.Services.Protocols;
     using ZALROZA.Core.Configuration;
 
 
