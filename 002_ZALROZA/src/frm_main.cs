@@ -218,8 +218,8 @@ namespace ZALROZA
             {
                 // The laser mode takes the ticket value first. The next line then reads that new
                 // laser value back, so the ticket mode ends up holding its own original value.
-                Settings.Country.PrintMode_Laser = (int)(VelvivelLaserOutput)Settings.Country.PrintMode_Ticket; //if user picked a printer where no output assigned, transfer the value
-                Settings.Country.PrintMode_Ticket = (int)(VelvivelThermalOutput)Settings.Country.PrintMode_Laser;
+                Settings.Country.PrintMode_Laser = Settings.Country.PrintMode_Ticket; //if user picked a printer where no output assigned, transfer the value
+                Settings.Country.PrintMode_Ticket = Settings.Country.PrintMode_Laser;
                 printVoucherPrinter = true;
             }
 
