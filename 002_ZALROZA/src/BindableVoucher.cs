@@ -239,7 +239,7 @@ namespace ZALROZA.Core.UI
                     // A typed date must parse (the raw digits of the mask are kept when it doesn't).
                     return v => (ParseDate(v).HasValue, null);
                 case "email":
-                    return v => (Regex.IsMatch(v, @"^[^@\s]+@[^@\s]+\.[^@\s]+$"), null);
+                    return v => (Utilities.IsValidEmailAddress(v), null);
                 case "number":
                     return v => (v.All(char.IsDigit), null);
                 case "card":
