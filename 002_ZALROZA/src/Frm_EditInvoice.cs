@@ -112,7 +112,7 @@ namespace ZALROZA
             // The price includes the VAT: VAT = gross x rate / (100 + rate).
             _item.VatAmount = Math.Round(gross * rate / (100 + rate), 2);
             _item.NetAmount = gross - _item.VatAmount;
-            _item.IndividualItemValue = _item.Quantity == 0 ? gross : Math.Round(gross / _item.Quantity, 2);
+            _item.IndividualItemValue = Math.Round(gross / _item.Quantity, 2);
             _item.SerialNumber = txtSerial.Text.Trim();
             DialogResult = DialogResult.OK;
         }
