@@ -2,7 +2,7 @@ namespace ZALROZA.Core.UI
 {
     /// <summary>
     /// Kind of a row in the article list. An exportable line is an item line; a non-exportable
-    /// line shows disabled.
+    /// line is a row of its own kind, which keeps its tick but can't be edited.
     /// </summary>
     public enum ArticleDetailRowtype
     {
@@ -11,7 +11,7 @@ namespace ZALROZA.Core.UI
         Disabled,
         RowTopSummary,
         RowTotalSummary,
-        RowExportable = ItemLine,
-        RowNonExportable = Disabled
+        RowNonExportable,
+        RowExportable = ItemLine
     }
 }
