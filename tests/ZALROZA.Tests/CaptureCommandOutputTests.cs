@@ -17,12 +17,7 @@ namespace ZALROZA.Tests
             var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "zalroza-bridge-" + Guid.NewGuid().ToString("N"))).FullName;
             foreach (var file in Directory.GetFiles(bin))
                 File.Copy(file, Path.Combine(dir, Path.GetFileName(file)));
-            foreach (var file in Directory.GetFiles(Path.Combine(bin, "config"), "*", SearchOption.AllDirectories))
-            {
-                var target = Path.Combine(dir, file.Substring(bin.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(target));
-                File.Copy(file, target);
-            }
+            PiConfigFixture.CopyFolder(Path.Combine(bin, "config"), Path.Combine(dir, "config"));
 
             CaptureCommandOutput.Program.GetRefundAmount(dir, "NORMAL", Path.Combine(dir, "config", "TaxFree"), "");
 

@@ -20,13 +20,8 @@ namespace ZALROZA.Tests
     [Collection("Core")]
     public class FormatTests
     {
-        private static string Sample(string name)
-        {
-            var dir = new DirectoryInfo(Path.GetDirectoryName(typeof(FormatTests).Assembly.Location));
-            while (!Directory.Exists(Path.Combine(dir.FullName, "tests", "ZALROZA.Tests", "Samples")))
-                dir = dir.Parent;
-            return File.ReadAllText(Path.Combine(dir.FullName, "tests", "ZALROZA.Tests", "Samples", name));
-        }
+        private static string Sample(string name) =>
+            File.ReadAllText(Path.Combine(PiConfigFixture.Repo, "tests", "ZALROZA.Tests", "Samples", name));
 
         /// <summary>Writes the content as <paramref name="file"/> in the TaxFree folder and reads the arguments' files.</summary>
         private static Voucher Read(TransactionFileFormat format, string file, string content, params string[] args)

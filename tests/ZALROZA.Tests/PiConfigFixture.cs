@@ -12,21 +12,15 @@ namespace ZALROZA.Tests
     /// </summary>
     public class PiConfigFixture
     {
+        /// <summary>The repository folder: the first folder above the test assembly that holds 002_ZALROZA/config.</summary>
+        public static readonly string Repo = FindRepo();
+
         public string ConfigFolder { get; }
 
         public PiConfigFixture()
         {
-            var repo = new DirectoryInfo(Path.GetDirectoryName(typeof(PiConfigFixture).Assembly.Location));
-            while (!Directory.Exists(Path.Combine(repo.FullName, "002_ZALROZA", "config")))
-                repo = repo.Parent;
-            var source = Path.Combine(repo.FullName, "002_ZALROZA", "config");
-            ConfigFolder = Path.Combine(Path.GetTempPath(), "zalroza-pi-" + Guid.NewGuid().ToString("N"), "config");
-            foreach (var file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
-            {
-                var target = Path.Combine(ConfigFolder, file.Substring(source.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(target));
-                File.Copy(file, target);
-            }
+            ConfigFolder = CopyFolder(Path.Combine(Repo, "002_ZALROZA", "config"),
+                Path.Combine(Path.GetTempPath(), "zalroza-pi-" + Guid.NewGuid().ToString("N"), "config"));
             SettingManager.CONFIG_FOLDER_PATH = ConfigFolder;
             var shipped = new SettingManager();
 
@@ -49,6 +43,26 @@ namespace ZALROZA.Tests
             local.SiteID = local.SiteID ?? shipped.Local.SiteID;
             var country = SettingManager.Instance.Country;
             country.Voucher_Folder = country.Voucher_Folder ?? Path.Combine(ConfigFolder, "Vouchers");
+        }
+
+        /// <summary>Copies every file under <paramref name="source"/> to the same place under <paramref name="target"/>.</summary>
+        public static string CopyFolder(string source, string target)
+        {
+            foreach (var file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
+            {
+                var copy = Path.Combine(target, file.Substring(source.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy);
+            }
+            return target;
+        }
+
+        private static string FindRepo()
+        {
+            var dir = new DirectoryInfo(Path.GetDirectoryName(typeof(PiConfigFixture).Assembly.Location));
+            while (!Directory.Exists(Path.Combine(dir.FullName, "002_ZALROZA", "config")))
+                dir = dir.Parent;
+            return dir.FullName;
         }
     }
 }

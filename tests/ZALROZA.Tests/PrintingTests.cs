@@ -28,14 +28,9 @@ namespace ZALROZA.Tests
             "<print_line>02Refund: 56.00</print_line><print_line>112500123450000071</print_line><print_line>13</print_line></voucher_lines>" +
             "</taxfree_voucher_data>";
 
-        private static Layout ShippedLayout(string name)
-        {
-            var dir = new DirectoryInfo(Path.GetDirectoryName(typeof(PrintingTests).Assembly.Location));
-            while (!Directory.Exists(Path.Combine(dir.FullName, "002_ZALROZA", "config")))
-                dir = dir.Parent;
-            return Newtonsoft.Json.JsonConvert.DeserializeObject<Layout>(
-                File.ReadAllText(Path.Combine(dir.FullName, "002_ZALROZA", "config", "Template", name)));
-        }
+        private static Layout ShippedLayout(string name) =>
+            Newtonsoft.Json.JsonConvert.DeserializeObject<Layout>(
+                File.ReadAllText(Path.Combine(PiConfigFixture.Repo, "002_ZALROZA", "config", "Template", name)));
 
         private static List<string> Texts(VoucherPrintDocument doc) =>
             doc.DocBuilder.GeneratePages().SelectMany(p => p)

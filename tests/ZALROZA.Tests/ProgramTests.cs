@@ -14,7 +14,7 @@ namespace ZALROZA.Tests
     /// </summary>
     public class ProgramTests
     {
-        private static readonly string Repo = FindRepo();
+        private static readonly string Repo = PiConfigFixture.Repo;
 
         [Fact]
         public void InitAppliesInitParamsAndTheSettingUpdateFileThenExits()
@@ -83,18 +83,9 @@ namespace ZALROZA.Tests
         }
 
         /// <summary>A fresh copy of 002_ZALROZA/config in a temporary folder.</summary>
-        private static string CopyConfig()
-        {
-            var source = Path.Combine(Repo, "002_ZALROZA", "config");
-            var target = Path.Combine(Path.GetTempPath(), "zalroza-program-" + Guid.NewGuid().ToString("N"), "config");
-            foreach (var file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
-            {
-                var copy = Path.Combine(target, file.Substring(source.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(copy));
-                File.Copy(file, copy);
-            }
-            return target;
-        }
+        private static string CopyConfig() =>
+            PiConfigFixture.CopyFolder(Path.Combine(Repo, "002_ZALROZA", "config"),
+                Path.Combine(Path.GetTempPath(), "zalroza-program-" + Guid.NewGuid().ToString("N"), "config"));
 
         private static void Edit(string config, string file, Action<XElement> change)
         {
@@ -102,14 +93,6 @@ namespace ZALROZA.Tests
             var root = XElement.Load(path);
             change(root);
             root.Save(path);
-        }
-
-        private static string FindRepo()
-        {
-            var dir = new DirectoryInfo(Path.GetDirectoryName(typeof(ProgramTests).Assembly.Location));
-            while (!Directory.Exists(Path.Combine(dir.FullName, "002_ZALROZA", "config")))
-                dir = dir.Parent;
-            return dir.FullName;
         }
     }
 }
