@@ -20,22 +20,13 @@ namespace ZALROZA.Tests
     /// fixture's copy of the shipped config for each test and get their own back afterwards.
     /// </summary>
     [Collection("Core")]
-    public class CreateVoucherTests : IClassFixture<PiConfigFixture>, IDisposable
+    public class CreateVoucherTests : ShippedSettingsTest
     {
         const string Mrz = "P<UTOERIKSSON<<ANNA<MARIA<<<<<<<<<<<<<<<<<<<\r\nL898902C36UTO7408122F1204159ZE184226B<<<<<10\r\n";
-        readonly PiConfigFixture config;
-        readonly string previousFolder = SettingManager.CONFIG_FOLDER_PATH;
-        readonly ISettingManager settings = SettingManager.Instance;
-        readonly (CountrySetting, LocalSetting, CountryCodes, PISettingData) previous;
         readonly string work = Path.Combine(Path.GetTempPath(), "zalroza-j1-" + Guid.NewGuid().ToString("N"));
 
-        public CreateVoucherTests(PiConfigFixture config)
+        public CreateVoucherTests(PiConfigFixture config) : base(config)
         {
-            this.config = config;
-            previous = (settings.Country, settings.Local, settings.CountryList, settings.PISettings);
-            SettingManager.CONFIG_FOLDER_PATH = config.ConfigFolder;
-            var loaded = new SettingManager();
-            (settings.Country, settings.Local, settings.CountryList, settings.PISettings) = (loaded.Country, loaded.Local, loaded.CountryList, loaded.PISettings);
             settings.Country.TaxFree_Folder = work;
             settings.Country.PrintingFolder = Path.Combine(work, "Print");
             settings.Country.Voucher_Folder = Path.Combine(work, "Vouchers");
@@ -49,14 +40,6 @@ namespace ZALROZA.Tests
                 invoice.Save(Path.Combine(work, name));
             }
         }
-
-        public void Dispose()
-        {
-            (settings.Country, settings.Local, settings.CountryList, settings.PISettings) = previous;
-            SettingManager.CONFIG_FOLDER_PATH = previousFolder;
-        }
-
-        static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
         static Voucher VoucherOf(Frm_Main form) =>
             (Voucher)typeof(Frm_Main).GetField("VoucherData", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);

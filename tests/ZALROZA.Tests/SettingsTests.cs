@@ -15,31 +15,13 @@ namespace ZALROZA.Tests
     /// The process-wide settings take the folder's files for each test and get their own back afterwards.
     /// </summary>
     [Collection("Core")]
-    public class SettingsTests : IClassFixture<PiConfigFixture>, IDisposable
+    public class SettingsTests : ShippedSettingsTest
     {
-        readonly PiConfigFixture config;
-        readonly string previousFolder = SettingManager.CONFIG_FOLDER_PATH;
-        readonly ISettingManager settings = SettingManager.Instance;
-        readonly (CountrySetting, LocalSetting, CountryCodes, PISettingData) previous;
-
-        public SettingsTests(PiConfigFixture config)
+        public SettingsTests(PiConfigFixture config) : base(config)
         {
-            this.config = config;
-            previous = (settings.Country, settings.Local, settings.CountryList, settings.PISettings);
-            SettingManager.CONFIG_FOLDER_PATH = config.ConfigFolder;
-            var loaded = new SettingManager();
-            (settings.Country, settings.Local, settings.CountryList, settings.PISettings) = (loaded.Country, loaded.Local, loaded.CountryList, loaded.PISettings);
-        }
-
-        public void Dispose()
-        {
-            (settings.Country, settings.Local, settings.CountryList, settings.PISettings) = previous;
-            SettingManager.CONFIG_FOLDER_PATH = previousFolder;
         }
 
         XElement Read(string name) => XElement.Load(Path.Combine(config.ConfigFolder, name));
-
-        static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
         /// <summary>Runs a click that opens a message box and answers the box when it shows.</summary>
         static void ClickAndAnswer(Button button, DialogResult answer)

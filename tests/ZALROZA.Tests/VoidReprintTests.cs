@@ -18,31 +18,21 @@ namespace ZALROZA.Tests
     /// for each test and get their own back afterwards.
     /// </summary>
     [Collection("Core")]
-    public class VoidReprintTests : IClassFixture<PiConfigFixture>, IDisposable
+    public class VoidReprintTests : ShippedSettingsTest
     {
-        readonly string previousFolder = SettingManager.CONFIG_FOLDER_PATH;
-        readonly ISettingManager settings = SettingManager.Instance;
-        readonly (CountrySetting, LocalSetting, CountryCodes, PISettingData) previous;
         readonly string work = Path.Combine(Path.GetTempPath(), "zalroza-j2-" + Guid.NewGuid().ToString("N"));
 
-        public VoidReprintTests(PiConfigFixture config)
+        public VoidReprintTests(PiConfigFixture config) : base(config)
         {
-            previous = (settings.Country, settings.Local, settings.CountryList, settings.PISettings);
-            SettingManager.CONFIG_FOLDER_PATH = config.ConfigFolder;
-            var loaded = new SettingManager();
-            (settings.Country, settings.Local, settings.CountryList, settings.PISettings) = (loaded.Country, loaded.Local, loaded.CountryList, loaded.PISettings);
             settings.Country.PrintingFolder = Path.Combine(work, "Print");
             settings.Country.Voucher_Folder = Path.Combine(work, "Vouchers");
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            (settings.Country, settings.Local, settings.CountryList, settings.PISettings) = previous;
-            SettingManager.CONFIG_FOLDER_PATH = previousFolder;
+            base.Dispose();
             Environment.ExitCode = 0;
         }
-
-        static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
         /// <summary>A voucher the stand-in created over one new invoice (300.00 at 20 %).</summary>
         static Voucher Created()
