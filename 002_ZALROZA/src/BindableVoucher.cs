@@ -83,6 +83,9 @@ namespace ZALROZA.Core.UI
             get { return Rfd.RefundCode ?? string.Empty; }
             set
             {
+                // With no method chosen no option list is shown: a list that lacks the default code
+                // ("0000") and writes back its empty selection when bound leaves the code as it is.
+                if (string.IsNullOrEmpty(value) && Rfd.Method == RefundMethod.UNKNOWN) return;
                 SetAndRefresh(() =>
                 {
                     Rfd.RefundCode = value;

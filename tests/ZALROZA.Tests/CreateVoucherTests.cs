@@ -94,6 +94,8 @@ namespace ZALROZA.Tests
             var message = Create(form =>
             {
                 Assert.Equal("2", Find<Label>(form, "Lb_NbTickets").Text);
+                // The default code stays once the refund option lists are bound, so the amount follows the invoices.
+                Assert.Equal("0000", VoucherOf(form).RefundOption.RefundCode);
                 ChooseCard(form, "0103");
                 Set(Find<TextBox>(form, "Input_NumCB_RefundOption"), "4111111111111111");
                 Set(Find<Control>(form, "Input_CBEndDate_RefundOption"), "12/29");
