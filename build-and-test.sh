@@ -8,7 +8,6 @@ dotnet build ZALROZA.sln -c Release -nologo -v q || { echo "0 passed, 1 failed";
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 pids=()
 trap 'for p in "${pids[@]}"; do kill "$p" 2>/dev/null; done' EXIT
-# (stand-in servers are started here as they come into the build)
 mono stubs/DeviceService/bin/Release/DeviceServiceStub.exe 18050 > /tmp/DeviceServiceStub.log 2>&1 & pids+=($!)
 mono stubs/PIService/bin/Release/PIServiceStandIn.exe 8731 > /tmp/PIServiceStandIn.log 2>&1 & pids+=($!)
 mono stubs/SqlServer/bin/Release/SqlServerStandIn.exe 14330 tests/ZALROZA.Tests/Samples/external_db.sql > /tmp/SqlServerStandIn.log 2>&1 & pids+=($!)

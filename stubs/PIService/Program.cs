@@ -481,15 +481,20 @@ namespace PIServiceStandIn
                     new XElement("invoice_barcodes", v.Invoices.Select(i => new XElement("invoice_barcode", i.Barcode)))),
                 new XElement("voucher_lines", print.Select(p => new XElement("print_line", p)))));
 
-        /// <summary>The voucher as TaxfreeVoucherData: its amounts, invoices and their line items (by invoice number).</summary>
+        /// <summary>The voucher as TaxfreeVoucherData: its store, date, amounts, invoices, their line items (by invoice
+        /// number) and the traveller (in the customer's namespace, as for a credit note).</summary>
         static string VoucherData(Voucher v)
         {
             XElement E(string name, params object[] content) => new XElement(VoucherNs + name, content);
+            XElement C(string name, params object[] content) => new XElement(V3CustomerNs + name, content);
+            var c = v.Customer;
             return Xml(E("TaxfreeVoucherData",
                 E("XmlMessageType", "TaxfreeVoucherData"),
+                E("MerchantData", E("Name", StoreName(v))),
                 E("VoucherData",
                     E("VoucherNumber", v.Number),
                     E("BarcodeData", v.Barcode),
+                    E("VoucherDate", Date(v.Date)),
                     E("NumberOfInvoices", v.Invoices.Count),
                     E("PriceInclVat", Amount(v.Incl)),
                     E("PriceExclVat", Amount(v.Excl)),
@@ -501,7 +506,9 @@ namespace PIServiceStandIn
                     v.Invoices.Select(i => E("Invoices",
                         E("Number", i.Number), E("Barcode", i.Barcode), E("TransactionDate", i.Date.ToString("yyyy-MM-dd", Inv)),
                         E("NumberOfItems", Lines(i).Count()))),
-                    v.Invoices.SelectMany(i => Lines(i).Select(l => E("LineItems", LineItem(VoucherNs, l, i)))))));
+                    v.Invoices.SelectMany(i => Lines(i).Select(l => E("LineItems", LineItem(VoucherNs, l, i)))),
+                    c == null ? null : E("CustomerData",
+                        C("Name", C("Title", Val(c, "customer_title")), C("FirstName", Val(c, "customer_first_name")), C("LastName", Val(c, "customer_last_name")))))));
         }
 
         /// <summary>The credit note of a voided voucher as V3 TaxfreeVoucherData (refund data and invoices in the parts'

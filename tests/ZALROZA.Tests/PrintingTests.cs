@@ -58,17 +58,23 @@ namespace ZALROZA.Tests
             _ = CoreSettings.Folder;
             var voucher = new TaxfreeVoucherData
             {
+                MerchantData = new TaxfreeVoucherDataMerchantData { Name = "Store 12345" },
                 VoucherData = new TaxfreeVoucherDataVoucherData
                 {
                     VoucherNumber = "012345000007", BarcodeData = "2500123450000071", PriceInclVat = 420m, VatAmount = 70m, AdminFee = 14m,
+                    VoucherDate = new DateTime(2026, 12, 13, 10, 30, 0),
                     RefundData = new TaxfreeVoucherDataVoucherDataRefundData { Amount = 56m },
                     Invoices = new[] { new TaxfreeVoucherDataVoucherDataInvoices { Number = "INV-0001", TransactionDate = "2026-12-13" } },
+                    CustomerData = new V3.TaxfreeVoucherDataVoucherDataCustomerData { Name = new V3.TaxfreeVoucherDataVoucherDataCustomerDataName { FirstName = "Anna", LastName = "Lindqvist" } },
                 },
             };
 
             var texts = Texts(new VoucherPrintDocument(voucher, ShippedLayout("layout.json")));
 
             Assert.Contains("TAX FREE VOUCHER", texts);
+            Assert.Contains("Voucher 012345000007   13/12/2026 10:30", texts);
+            Assert.Contains("Store: STORE 12345", texts);
+            Assert.Contains("Traveller: Anna LINDQVIST", texts);
             Assert.Contains("Invoice INV-0001   13/12/2026", texts);
             Assert.Contains("Refund: 56.00", texts);
         }

@@ -18,6 +18,17 @@ namespace ZALROZA.Core.PI.XSD.Classes {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://pi.taxfree.example/XSD/TaxfreeVoucherData.xsd")]
     public partial class TaxfreeVoucherDataMerchantData {
+        private string NameField;
+
+        /// <remarks/>
+        public string Name {
+            get {
+                return this.NameField;
+            }
+            set {
+                this.NameField = value;
+            }
+        }
     }
 
     /// <remarks/>
@@ -49,6 +60,8 @@ namespace ZALROZA.Core.PI.XSD.Classes {
 
         private string BarcodeDataField;
 
+        private System.DateTime VoucherDateField;
+
         private byte NumberOfInvoicesField;
 
         private decimal PriceInclVatField;
@@ -73,6 +86,8 @@ namespace ZALROZA.Core.PI.XSD.Classes {
 
         private TaxfreeVoucherDataVoucherDataCustomsRegistration CustomsRegistrationField;
 
+        private V3.TaxfreeVoucherDataVoucherDataCustomerData CustomerDataField;
+
         /// <remarks/>
         public string VoucherNumber {
             get {
@@ -90,6 +105,16 @@ namespace ZALROZA.Core.PI.XSD.Classes {
             }
             set {
                 this.BarcodeDataField = value;
+            }
+        }
+
+        /// <remarks/>
+        public System.DateTime VoucherDate {
+            get {
+                return this.VoucherDateField;
+            }
+            set {
+                this.VoucherDateField = value;
             }
         }
 
@@ -212,6 +237,16 @@ namespace ZALROZA.Core.PI.XSD.Classes {
             }
             set {
                 this.CustomsRegistrationField = value;
+            }
+        }
+
+        /// <remarks/>
+        public V3.TaxfreeVoucherDataVoucherDataCustomerData CustomerData {
+            get {
+                return this.CustomerDataField;
+            }
+            set {
+                this.CustomerDataField = value;
             }
         }
     }
