@@ -486,7 +486,6 @@ namespace PIServiceStandIn
         static string VoucherData(Voucher v)
         {
             XElement E(string name, params object[] content) => new XElement(VoucherNs + name, content);
-            XElement C(string name, params object[] content) => new XElement(V3CustomerNs + name, content);
             var c = v.Customer;
             return Xml(E("TaxfreeVoucherData",
                 E("XmlMessageType", "TaxfreeVoucherData"),
@@ -507,8 +506,7 @@ namespace PIServiceStandIn
                         E("Number", i.Number), E("Barcode", i.Barcode), E("TransactionDate", i.Date.ToString("yyyy-MM-dd", Inv)),
                         E("NumberOfItems", Lines(i).Count()))),
                     v.Invoices.SelectMany(i => Lines(i).Select(l => E("LineItems", LineItem(VoucherNs, l, i)))),
-                    c == null ? null : E("CustomerData",
-                        C("Name", C("Title", Val(c, "customer_title")), C("FirstName", Val(c, "customer_first_name")), C("LastName", Val(c, "customer_last_name")))))));
+                    c == null ? null : E("CustomerData", TravellerName(c)))));
         }
 
         /// <summary>The credit note of a voided voucher as V3 TaxfreeVoucherData (refund data and invoices in the parts'
@@ -541,10 +539,17 @@ namespace PIServiceStandIn
                         Lines(i).Select(l => P("LineItems", LineItem(V3Ns, l, i))))),
                     c == null ? null : E("CustomerData",
                         C("ID", Val(c, "customer_id")),
-                        C("Name", C("Title", Val(c, "customer_title")), C("FirstName", Val(c, "customer_first_name")), C("LastName", Val(c, "customer_last_name"))),
+                        TravellerName(c),
                         C("PassportNumber", Val(c, "passport_number")),
                         C("Email", Val(c, "email"))),
                     E("VoidDocumentNumber", v.VoidNumber))));
+        }
+
+        /// <summary>The traveller's title, first and last name as TaxfreeVoucherData carries them, in the customer's namespace.</summary>
+        static XElement TravellerName(XElement c)
+        {
+            XElement C(string name, params object[] content) => new XElement(V3CustomerNs + name, content);
+            return C("Name", C("Title", Val(c, "customer_title")), C("FirstName", Val(c, "customer_first_name")), C("LastName", Val(c, "customer_last_name")));
         }
 
         /// <summary>A line item of an invoice as TaxfreeVoucherData carries it.</summary>
