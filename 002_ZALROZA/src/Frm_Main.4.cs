@@ -293,8 +293,9 @@ namespace ZALROZA
             var combo = (ComboBox)sender;
             if (VoucherData != null && combo.SelectedValue is string code && !string.IsNullOrEmpty(code))
             {
+                // The combo's binding writes the code too (and the card type, BindableVoucher.RefundCode);
+                // it is set here first so that the amount follows the code just chosen.
                 VoucherData.RefundOption.RefundCode = code;
-                VoucherData.RefundOption.CardType = (combo.SelectedItem as RefundOptionType)?.UIName ?? VoucherData.RefundOption.CardType;
                 RefreshRefundAmount();
             }
         }
