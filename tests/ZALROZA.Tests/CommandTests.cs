@@ -16,28 +16,13 @@ namespace ZALROZA.Tests
     /// the thresholds and messages are those of the shipped config.
     /// </summary>
     [Collection("Core")]
-    public class CommandTests : IClassFixture<PiConfigFixture>, IDisposable
+    public class CommandTests : ShippedSettingsTest
     {
-        readonly CountrySetting country = SettingManager.Instance.Country;
-        readonly (string, string, string, decimal) saved;
         readonly string invoice1;
 
-        public CommandTests(PiConfigFixture config)
+        public CommandTests(PiConfigFixture config) : base(config)
         {
-            var shipped = new SettingManager().Country;
-            saved = (country.Minimum_Amount, country.Eligible_message, country.Atert_message, country.Alert_Amount);
-            Set(shipped.Minimum_Amount, shipped.Eligible_message, shipped.Atert_message, shipped.Alert_Amount);
             invoice1 = Path.Combine(config.ConfigFolder, "TaxFree", "Invoice1.xml");
-        }
-
-        public void Dispose() => Set(saved.Item1, saved.Item2, saved.Item3, saved.Item4);
-
-        void Set(string minimum, string eligible, string alert, decimal alertAmount)
-        {
-            country.Minimum_Amount = minimum;
-            country.Eligible_message = eligible;
-            country.Atert_message = alert;
-            country.Alert_Amount = alertAmount;
         }
 
         static (string Output, int ExitCode) Run(params string[] args)

@@ -12,29 +12,14 @@ namespace ZALROZA.Tests
     /// starts on 127.0.0.1:8731; thresholds and messages are those of the shipped config.
     /// </summary>
     [Collection("Core")]
-    public class LorvarexTests : IClassFixture<PiConfigFixture>, IDisposable
+    public class LorvarexTests : ShippedSettingsTest
     {
-        readonly CountrySetting country = SettingManager.Instance.Country;
-        readonly (string, string, string, decimal) saved;
         // 250.00 at 20 % and 50.00 at 5.5 %: VAT 41.67 + 2.61, fee 20 % of it.
         static readonly VatItem[] Items = { new VatItem(20m, 250m), new VatItem(5.5m, 50m) };
 
-        public LorvarexTests(PiConfigFixture config)
+        public LorvarexTests(PiConfigFixture config) : base(config)
         {
             Api.Init(config.ConfigFolder, false);
-            var shipped = new SettingManager().Country;
-            saved = (country.Minimum_Amount, country.Eligible_message, country.Atert_message, country.Alert_Amount);
-            Set(shipped.Minimum_Amount, shipped.Eligible_message, shipped.Atert_message, shipped.Alert_Amount);
-        }
-
-        public void Dispose() => Set(saved.Item1, saved.Item2, saved.Item3, saved.Item4);
-
-        void Set(string minimum, string eligible, string alert, decimal alertAmount)
-        {
-            country.Minimum_Amount = minimum;
-            country.Eligible_message = eligible;
-            country.Atert_message = alert;
-            country.Alert_Amount = alertAmount;
         }
 
         [Fact]
