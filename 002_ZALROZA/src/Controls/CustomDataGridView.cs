@@ -65,6 +65,7 @@ namespace ZALROZA.Controls
                 Graphics graphics = Graphics.FromHwnd(Handle);
                 Rectangle rectangle = new Rectangle(0, 0, Width, Height);
                 ControlPaint.DrawBorder(graphics, rectangle, _borderColor, _borderSize, _borderStyle, _borderColor, _borderSize, _borderStyle, _borderColor, _borderSize, _borderStyle, _borderColor, _borderSize, _borderStyle);
+                graphics.Dispose();
             }
         }
 
