@@ -39,6 +39,7 @@ namespace ZALROZA.Controls
                 }
                 else
                     ControlPaint.DrawBorder(graphics, rectangle, _borderColor, _borderSize, _borderStyle, _borderColor, _borderSize, _borderStyle, _borderColor, _borderSize, _borderStyle, _borderColor, _borderSize, _borderStyle);
+                graphics.Dispose();
 
             }
         }
