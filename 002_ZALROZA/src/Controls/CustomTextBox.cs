@@ -38,6 +38,7 @@ namespace ZALROZA.Controls
                 }
                 else
                     ControlPaint.DrawBorder(graphics, rectangle, _borderColor, _borderSize, _borderStyle, _borderColor, _borderSize, _borderStyle, _borderColor, _borderSize, _borderStyle, _borderColor, _borderSize, _borderStyle);
+                graphics.Dispose();
 
             }
         }
