@@ -24,6 +24,7 @@ namespace ZALROZA.Controls
                 Graphics graphics = Graphics.FromHwnd(Handle);
                 Rectangle rectangle = new Rectangle(0, 0, Width, Height);
                 ControlPaint.DrawBorder(graphics, rectangle, _borderColor, _borderSize, _borderStyle, _borderColor, _borderSize, _borderStyle, _borderColor, _borderSize, _borderStyle, _borderColor, _borderSize, _borderStyle);
+                graphics.Dispose();
             }
         }
         [Category("Appearance")]
@@ -71,6 +72,7 @@ namespace ZALROZA.Controls
                 Graphics graphics = Graphics.FromHwnd(Handle);
                 Rectangle rectangle = new Rectangle(0, 0, Width, Height);
                 ControlPaint.DrawBorder(graphics, rectangle, _borderColor, _borderSize, _borderStyle, _borderColor, _borderSize, _borderStyle, _borderColor, _borderSize, _borderStyle, _borderColor, _borderSize, _borderStyle);
+                graphics.Dispose();
             }
         }
         [Category("Appearance")]
