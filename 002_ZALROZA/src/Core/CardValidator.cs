@@ -111,7 +111,7 @@ public sealed class CardValidator {
             DateTime date;
             // The day is fixed at 01, so "0525" parses as 1 May 2025; month 00 passes the pattern
             // but fails to parse.
-            if (DateTime.TryParseExact("01" + dateText, "ddMMyy", System.Globalization.CultureInfo.CurrentCulture, System.Globalization.DateTimeStyles.None, out date))
+            if (DateTime.TryParseExact("01" + dateText, "ddMMyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date))
             {
                 var month = DateTime.DaysInMonth(date.Year, date.Month);
                 // Moves to the last day of the expiry month, when the card stops being valid.
