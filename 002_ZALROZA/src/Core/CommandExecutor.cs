@@ -171,6 +171,7 @@ namespace ZALROZA.Core
             }
             else
             {
+                to.ExitCode = -1;
                 try
                 {
                     if (FenviRiaAPI.Instance.PerformCountrySearch(PiWebMethodHelper.GetPerformCountrySearch(to.IsoCountryCode)))
