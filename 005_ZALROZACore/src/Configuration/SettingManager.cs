@@ -352,7 +352,12 @@ namespace ZALROZA.Core.Configuration
                         this.Country = config.ClientSettings.Country;
 
                     if (config.ClientSettings.Local != null)
+                    {
                         this.Local = config.ClientSettings.Local;
+                        this.Local.LastConfigHash = config.ConfigHash;
+                        this.Local.Version = config.ConfigVersion;
+                        this.Local.SiteName = config.StoreName;
+                    }
                 }
 
                 //Update the layout Accodrding to the tfm Layout

@@ -251,8 +251,8 @@ namespace ZALROZA.Core.Configuration
             {
 
                 ZalrozaLogger.Instance.LogMessage("Start Config Update......");
-                // The hash, version and site are written into the current Local first; a Local
-                // supplied in ClientSettings further down replaces this object, values included.
+                // The hash, version and site are written into the current Local first, and again
+                // when a Local supplied in ClientSettings further down replaces this object.
                 Local.LastConfigHash = config.ConfigHash;
                 Local.Version = config.ConfigVersion;
                 Local.SiteID = config.VelvivelShopNumber;
@@ -303,6 +303,9 @@ namespace ZALROZA.Core.Configuration
                     if (config.ClientSettings.Local != null)
                     {
                         this.Local = config.ClientSettings.Local;
+                        Local.LastConfigHash = config.ConfigHash;
+                        Local.Version = config.ConfigVersion;
+                        Local.SiteID = config.VelvivelShopNumber;
                     }
                 }
 
