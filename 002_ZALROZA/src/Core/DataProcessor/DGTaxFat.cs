@@ -199,9 +199,9 @@ namespace ZALROZA.Core.DataProcessor
                     VatRate = (line.Substring(72, 5).TrimEnd()).IsNumeric() ? (decimal)int.Parse(line.Substring(72, 5).TrimEnd()) / 100 : 0,
                     GrossAmount = (line.Substring(77, 11).TrimEnd()).IsNumeric() ? (decimal)int.Parse(line.Substring(77, 11).TrimEnd()) / 100 : 0
                 };
-                lineItem.IndividualItemValue = lineItem.GrossAmount / lineItem.Quantity;
-                lineItem.NetAmount = decimal.Round(lineItem.GrossAmount - (lineItem.GrossAmount / (decimal.One + lineItem.VatRate / 100)), 2);
-                lineItem.VatAmount = decimal.Round(lineItem.GrossAmount / (decimal.One + lineItem.VatRate / 100), 2);
+                lineItem.IndividualItemValue = lineItem.Quantity != 0 ? lineItem.GrossAmount / lineItem.Quantity : 0;
+                lineItem.NetAmount = decimal.Round(lineItem.GrossAmount / (decimal.One + lineItem.VatRate / 100), 2);
+                lineItem.VatAmount = decimal.Round(lineItem.GrossAmount - (lineItem.GrossAmount / (decimal.One + lineItem.VatRate / 100)), 2);
                 // A line whose quantity is missing or not numeric is kept but marked not eligible.
                 lineItem.Eligible = lineItem.Quantity > 0;
 
