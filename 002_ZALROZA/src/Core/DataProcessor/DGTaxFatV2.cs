@@ -250,9 +250,9 @@ namespace ZALROZA.Core.DataProcessor
                     pd.Amount += lineItem.GrossAmount;
                 }
 
-                lineItem.IndividualItemValue = lineItem.GrossAmount / lineItem.Quantity;
-                lineItem.NetAmount = decimal.Round(lineItem.GrossAmount - (lineItem.GrossAmount / (decimal.One + lineItem.VatRate / 100)), 2);
-                lineItem.VatAmount = decimal.Round(lineItem.GrossAmount / (decimal.One + lineItem.VatRate / 100), 2);
+                lineItem.IndividualItemValue = lineItem.Quantity != 0 ? lineItem.GrossAmount / lineItem.Quantity : 0;
+                lineItem.NetAmount = decimal.Round(lineItem.GrossAmount / (decimal.One + lineItem.VatRate / 100), 2);
+                lineItem.VatAmount = decimal.Round(lineItem.GrossAmount - (lineItem.GrossAmount / (decimal.One + lineItem.VatRate / 100)), 2);
                 // Lines without a numeric quantity are kept but marked not eligible.
                 lineItem.Eligible = lineItem.Quantity > 0;
 
