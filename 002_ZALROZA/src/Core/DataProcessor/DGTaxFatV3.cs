@@ -239,9 +239,10 @@ namespace ZALROZA.Core.DataProcessor
                     pd.Amount += lineItem.GrossAmount;
                 }
 
-                lineItem.IndividualItemValue = lineItem.GrossAmount / lineItem.Quantity;
-                lineItem.NetAmount = decimal.Round(lineItem.GrossAmount - (lineItem.GrossAmount / (decimal.One + lineItem.VatRate / 100)), 2);
-                lineItem.VatAmount = decimal.Round(lineItem.GrossAmount / (decimal.One + lineItem.VatRate / 100), 2);
+                if (lineItem.Quantity != 0)
+                    lineItem.IndividualItemValue = lineItem.GrossAmount / lineItem.Quantity;
+                lineItem.NetAmount = decimal.Round(lineItem.GrossAmount / (decimal.One + lineItem.VatRate / 100), 2);
+                lineItem.VatAmount = decimal.Round(lineItem.GrossAmount - (lineItem.GrossAmount / (decimal.One + lineItem.VatRate / 100)), 2);
                 // A missing quantity keeps the line but marks it not eligible.
                 lineItem.Eligible = lineItem.Quantity > 0;
 
