@@ -45,9 +45,9 @@ namespace ZALROZA.Core.DataProcessor
                 };
                 // The VAT rate here is already a percentage value, with no hundredths scaling as
                 // in the text format.
-                dtLineItem.NetAmount = decimal.Round(((dtLineItem.GrossAmount) - (dtLineItem.GrossAmount / (decimal.One + dtLineItem.VatRate / 100))), 2);
-                dtLineItem.VatAmount = decimal.Round(dtLineItem.GrossAmount / (decimal.One + dtLineItem.VatRate / 100), 2);
-                dtLineItem.IndividualItemValue = dtLineItem.GrossAmount/ dtLineItem.Quantity;
+                dtLineItem.VatAmount = decimal.Round(((dtLineItem.GrossAmount) - (dtLineItem.GrossAmount / (decimal.One + dtLineItem.VatRate / 100))), 2);
+                dtLineItem.NetAmount = decimal.Round(dtLineItem.GrossAmount / (decimal.One + dtLineItem.VatRate / 100), 2);
+                dtLineItem.IndividualItemValue = dtLineItem.Quantity != 0 ? dtLineItem.GrossAmount / dtLineItem.Quantity : 0;
                 dtLineItem.IsExportable = !string.IsNullOrEmpty(dtLineItem.Description.Trim());
                 // Refunded lines (TypeLigne 2) and lines with a blank description are kept but
                 // never eligible.
