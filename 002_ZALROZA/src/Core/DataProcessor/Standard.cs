@@ -244,9 +244,9 @@ namespace ZALROZA.Core.DataProcessor
             Invoice.UpdateDiscountAmount();
             Invoice.RefreshAmounts(true);
 
-            // The refund option is read from the navigator at document level, not from a path
+            // The refund option is read from the navigator at document level, using a path
             // under taxfree_transaction_data.
-            string refund_option = xpnav.GetNodeValue<string>("refund_option");
+            string refund_option = xpnav.GetNodeValue<string>("taxfree_transaction_data/refund_option");
             if (!string.IsNullOrEmpty(refund_option))
             {
                 // The refund method is derived from the code; refund details are read only when a
