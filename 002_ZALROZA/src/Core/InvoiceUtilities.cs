@@ -44,8 +44,8 @@ namespace ZALROZA.Core
         private static string GetArsPortugalFiscalNo(string  fiscalnumber)
         {
             // Takes the text after the last "FISC." (any case), or the whole string if it is
-            // absent, and parses it as a short. For example, "FISC. 0042" gives "42/" plus the
-            // current year. Non-numeric text or values over 32767 throw.
+            // absent, and parses it as a long. For example, "FISC. 0042" gives "42/" plus the
+            // current year. Non-numeric text or values beyond the long range throw.
             var index = fiscalnumber.LastIndexOf("FISC.", StringComparison.InvariantCultureIgnoreCase);
 
             if (index > -1)
@@ -54,7 +54,7 @@ namespace ZALROZA.Core
                 index = 0;
 
             return string.Format("{0}/{1}", 
-                short.Parse(fiscalnumber.Substring(index).Trim()).ToString(), 
+                long.Parse(fiscalnumber.Substring(index).Trim()).ToString(), 
                 DateTime.Now.Year);
         }
 

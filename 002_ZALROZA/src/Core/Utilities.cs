@@ -826,7 +826,11 @@ namespace ZALROZA.Core
 			{
 				fiscalCodeStarts += 5;
 			}
-			return string.Format("{0}/{1}", Int16.Parse(fiscalnumber.Substring(fiscalCodeStarts).Trim()).ToString(), DateTime.Now.Year);
+			else
+			{
+				fiscalCodeStarts = 0;
+			}
+			return string.Format("{0}/{1}", Int64.Parse(fiscalnumber.Substring(fiscalCodeStarts).Trim()).ToString(), DateTime.Now.Year);
 		}
 
 		public static string Decrypt(string cipherString, bool useHashing)
