@@ -45,15 +45,15 @@ namespace ZALROZA.Core.PI
             using (var ws = new PIWebService())
             {
                 ZalrozaLogger.Instance.LogPiCall("Pi Authorize Credit Card Call - Begin");
-                // The request XML and the response are written to the call log in full.
-                ZalrozaLogger.Instance.LogPiCall($"[XML IN]- {sXml}");
+                // Only the lengths of the request XML and the response are written to the call log.
+                ZalrozaLogger.Instance.LogPiCall($"[XML IN]- length {sXml?.Length ?? 0}");
 
                 String response = null;
 
                 try
                 {
                     response = ws.AuthorizeCreditCard(sXml);
-                    ZalrozaLogger.Instance.LogPiCall($"[XML OUT]- {response}");
+                    ZalrozaLogger.Instance.LogPiCall($"[XML OUT]- length {response?.Length ?? 0}");
                 }
                 catch (Exception ex)
                 {
