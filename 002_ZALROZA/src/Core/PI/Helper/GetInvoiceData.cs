@@ -113,7 +113,7 @@ namespace ZALROZA.Core.PI.Helper
                 res.FamilyCode = sdl.extra_information.family != null ? sdl.extra_information.family.code : string.Empty;
                 res.FamilyDescription = sdl.extra_information.family != null ? sdl.extra_information.family.description : string.Empty;
                 res.BrandCode = sdl.extra_information.brand != null ? sdl.extra_information.brand.code : string.Empty;
-                res.BrandDescription = sdl.extra_information.brand != null ? sdl.extra_information.brand.code : string.Empty;
+                res.BrandDescription = sdl.extra_information.brand != null ? sdl.extra_information.brand.description : string.Empty;
                 res.ProductGroupCode = string.Empty;
                 res.ProductGroupDescription = string.Empty;
                 res.FashionDescription = sdl.extra_information.fashion_description;
