@@ -197,7 +197,7 @@ namespace ZALROZA.Core.PI.Helper
                 li.FamilyCode = sdl.extra_information.family != null ? sdl.extra_information.family.code : string.Empty;
                 li.FamilyDescription = sdl.extra_information.family != null ? sdl.extra_information.family.description : string.Empty;
                 li.BrandCode = sdl.extra_information.brand != null ? sdl.extra_information.brand.code : string.Empty;
-                li.BrandDescription = sdl.extra_information.brand != null ? sdl.extra_information.brand.code : string.Empty;
+                li.BrandDescription = sdl.extra_information.brand != null ? sdl.extra_information.brand.description : string.Empty;
                 li.ProductGroupCode = string.Empty;
                 li.ProductGroupDescription = string.Empty;
                 li.FashionDescription = sdl.extra_information.fashion_description;
