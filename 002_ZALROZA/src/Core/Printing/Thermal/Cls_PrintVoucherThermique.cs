@@ -322,7 +322,7 @@ namespace ZALROZA.Core.Printing.Thermal
 
             if ((plf & PrintLineFormat.RightSided) == PrintLineFormat.RightSided) 
             { 
-                format.Alignment = StringAlignment.Center; 
+                format.Alignment = StringAlignment.Far; 
                 format.LineAlignment = StringAlignment.Far; 
                 isformatted = true; 
                 posYstep += 2;
