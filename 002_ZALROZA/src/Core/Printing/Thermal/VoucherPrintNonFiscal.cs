@@ -106,8 +106,8 @@ namespace ZALROZA.Core.Printing.Thermal
         {
             // disable the fiscal header 
             string cmd = "45";
-            // "0" turns the header off and "1" turns it back on. Print restores it only after a
-            // successful run.
+            // "0" turns the header off and "1" turns it back on. Print restores it whenever it was
+            // disabled, even when printing fails.
             string flg = disable ? "0" : "1";
             string[] directIOData = new string[1];
             directIOData[0] = cmd + flg;
@@ -123,12 +123,14 @@ namespace ZALROZA.Core.Printing.Thermal
             {
                 return;
             }
+            bool headerDisabled = false;
             try
             {
                 ZalrozaLogger.Instance.LogMessage("Start Printing voucher.");
 
                 //// Disable the fiscal header
                 this.DisableFiscalHeader(true);
+                headerDisabled = true;
 
                 //// New start
                 this.Printer.BeginNonFiscal();
@@ -157,9 +159,9 @@ namespace ZALROZA.Core.Printing.Thermal
                 // Flush the printer so all the text is printed
                 this.Printer.EndNonFiscal();
 
-                // If printing fails, this line is never reached and the fiscal header stays
-                // disabled.
+                // Restore the fiscal header; if printing fails, the finally block restores it.
                 this.DisableFiscalHeader(false);
+                headerDisabled = false;
 
                 ZalrozaLogger.Instance.LogMessage("Voucher printing complete.");
             }
@@ -170,6 +172,20 @@ namespace ZALROZA.Core.Printing.Thermal
             catch (System.Exception ex)
             {
                 throw new ZalrozaException("[POSCONTROL] - Error while printing voucher.", ex, ZalrozaErrorCode.OPOS_PRINTER_INSTANCE_ERROR);
+            }
+            finally
+            {
+                if (headerDisabled)
+                {
+                    try
+                    {
+                        this.DisableFiscalHeader(false);
+                    }
+                    catch (System.Exception)
+                    {
+                        // Keep the original printing error.
+                    }
+                }
             }
         }
     }
