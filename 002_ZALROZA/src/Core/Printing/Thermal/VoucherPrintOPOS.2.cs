@@ -338,9 +338,10 @@ namespace ZALROZA.Core.Printing.Thermal
                     {
                         Printer.RecLineChars = RecLineChars[0];
                     }
-                    // Tightens line spacing by 50 units from the current value; since it reads the
-                    // current value, each print reduces it further.
-                    Printer.RecLineSpacing = Printer.RecLineSpacing - 50;
+                    // Tightens line spacing by 50 units from the current value for this voucher;
+                    // the original value is put back once the voucher is sent.
+                    int originalLineSpacing = Printer.RecLineSpacing;
+                    Printer.RecLineSpacing = originalLineSpacing - 50;
 
                     ZalrozaLogger.Instance.LogMessage("Start Printing voucher.");
 
@@ -355,6 +356,7 @@ namespace ZALROZA.Core.Printing.Thermal
                         }
                     }
                     Printer.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Normal);
+                    Printer.RecLineSpacing = originalLineSpacing;
 
                     ZalrozaLogger.Instance.LogMessage("Voucher printing complete.");
                 }
