@@ -250,9 +250,10 @@ namespace ZALROZA.Core.Printing.Thermal
 						RemoveStatusUpdateEvent(_thermalPrinter);
 					}
 					_thermalPrinter.Close();
-					// IsClaimed is not reset here. After Release it can stay true while the
-					// printer reference is null.
+					// IsClaimed is reset together with the printer reference, so the next Claim
+					// creates the device again.
 					_thermalPrinter = null;
+					IsClaimed = false;
 				}
 			}
 		}
