@@ -285,9 +285,9 @@ namespace ZALROZA.Core.Printing.VoucherTemplating
                 // reset to 0 for each data context.
                 if (curPz.ProcessedGrids > 0)
                 {
-                    // Max and Sum both fail on an empty sequence when every child was filtered out
-                    // by CanGenerate or the repeat data was empty.
-                    curPz.Size.Height = hs.Max();
+                    // An empty sequence, when every child was filtered out by CanGenerate or the
+                    // repeat data was empty, gives a height of 0.
+                    curPz.Size.Height = hs.DefaultIfEmpty().Max();
                     curPz.PrintZones.ForEach(gpz => gpz.Size.Height = curPz.Size.Height);
                 }
                 else
