@@ -16,6 +16,7 @@ namespace ZALROZA.Core.Printing.VoucherTemplating
 		private Dictionary<string,IEnumerable<PrintZone>> documentParts;
 		private List<PrintZone> currentPage = new List<PrintZone>();
 		private List<List<PrintZone>> pageList = new List<List<PrintZone>>();
+		private int pageStartCount;
 		private Layout _layout;
 		private Action _onNewPageAdded; 
 		private Func<PrintZone, PrintZone> _compilePrintZone;
@@ -48,6 +49,7 @@ namespace ZALROZA.Core.Printing.VoucherTemplating
 			// Resets to the top margin, e.g. a 20 top margin means the first zone is placed at 20.
 			usedHeight = DocMargins.Top;
 			currentPage.Clear();
+			pageStartCount = 0;
 			_onNewPageAdded?.Invoke();
 		}
 
@@ -133,6 +135,7 @@ namespace ZALROZA.Core.Printing.VoucherTemplating
 			pageList.Add(currentPage.Select(p => p.DeepClone()).ToList());
 			InitPageGrid();
 			ProcessPart(documentParts["HEADER"]);
+			pageStartCount = currentPage.Count;
 		}
 
 		protected void ProcessPart(IEnumerable<PrintZone> pzList)
@@ -173,9 +176,9 @@ namespace ZALROZA.Core.Printing.VoucherTemplating
 			}
 			else if (CanSplitZone(pz))
 			{
-				// A zone that failed on a fresh page starts a new one before splitting against the
-				// full remaining height.
-				if (isRetrying) GenerateNewPage();
+				// A retried zone starts a new page before splitting, unless the current page holds
+				// only the header, then it splits against the remaining height.
+				if (isRetrying && currentPage.Count > pageStartCount) GenerateNewPage();
 				var pzBrokenUp = SplitZone(pz, AvailableHeight);
 				ProcessPrintZonePosition(pzBrokenUp.PrintZones.First(), null, -1, true);
 				GenerateNewPage();
