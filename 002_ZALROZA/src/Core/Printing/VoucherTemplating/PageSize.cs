@@ -14,7 +14,7 @@ namespace ZALROZA.Core.Printing.VoucherTemplating
 			["A1"] = new LayoutSize { Width = 1683.78F, Height = 2383.94F },
 			["A2"] = new LayoutSize { Width = 1190.55F, Height = 1683.78F },
 			["A3"] = new LayoutSize { Width = 841.89F, Height = 1190.55F },
-			["A4"] = new LayoutSize { Width = 827, Height = 1169 },
+			["A4"] = new LayoutSize { Width = 595, Height = 842 },
 			["A5"] = new LayoutSize { Width = 419.53F, Height = 595.28F }
 		};
 
