@@ -27,9 +27,12 @@ namespace ZALROZA.Core.Printing.VoucherTemplating.Parser.Filters
         public override string ApplyFilter(string text)
         {
             decimal num;
-            // Input is parsed with the machine's current culture but written with the localization
-            // culture, so the two may use different decimal separators.
-            if (!decimal.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out num))
+            // Input is parsed with the machine's current culture, accepting a dot decimal separator
+            // when that culture cannot read it, and written with the localization culture.
+            const NumberStyles plain = NumberStyles.Number & ~NumberStyles.AllowThousands;
+            if (!decimal.TryParse(text, plain, CultureInfo.CurrentCulture, out num)
+                && !decimal.TryParse(text, NumberStyles.Number, CultureInfo.InvariantCulture, out num)
+                && !decimal.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out num))
             {
                 return text;
             }
