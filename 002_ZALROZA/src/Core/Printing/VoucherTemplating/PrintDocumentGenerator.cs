@@ -138,7 +138,7 @@ namespace ZALROZA.Core.Printing.VoucherTemplating
             int version = printZone.Style?.Barcode?.Version ?? 0;
             // Only the first letter of the correction setting counts, so "High" becomes "H".
             // Anything other than H, M or Q falls back to level L.
-            string errCorrection = printZone.Style?.Barcode?.Correction.ToUpper().Substring(0, 1) ?? "L";
+            string errCorrection = string.IsNullOrEmpty(printZone.Style?.Barcode?.Correction) ? "L" : printZone.Style.Barcode.Correction.ToUpper().Substring(0, 1);
 
             BarcodeWriter writer = new BarcodeWriter();
             // Only a QR code with a version above 1 gets QR-specific options. Other barcodes span
@@ -148,7 +148,7 @@ namespace ZALROZA.Core.Printing.VoucherTemplating
                 new EncodingOptions
                 {
                     Height = barcodeSize,
-                    Width = barcodeType == "QRCODE" ? barcodeSize : (printZone.Size.Width - (printZone.Style?.PaddingLeft ?? 0) - (printZone.Style?.PaddingRight ?? 0) - 5).ToPrinterUnit(),
+                    Width = barcodeType == "QRCODE" ? barcodeSize : (printZone.Size == null ? 0 : (printZone.Size.Width - (printZone.Style?.PaddingLeft ?? 0) - (printZone.Style?.PaddingRight ?? 0) - 5).ToPrinterUnit()),
                     Margin = 0,
                     PureBarcode = !(printZone.Style?.Barcode?.ShowTextUnder ?? false)
                 } :
