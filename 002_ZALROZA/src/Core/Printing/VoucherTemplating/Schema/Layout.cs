@@ -591,7 +591,7 @@ namespace ZALROZA.Core.Printing.VoucherTemplating.Schema
         public ImageScale Scale { get; set; }
         [XmlAttribute]
         public float ScaleFactor { get; set; }
-        [XmlArray("PrintZones"), XmlArrayItem("PrintZone", typeof(PrintZone))]
+        [XmlArray("Fit"), XmlArrayItem(typeof(float))]
         public List<float> Fit { get; set; }
     }
 
