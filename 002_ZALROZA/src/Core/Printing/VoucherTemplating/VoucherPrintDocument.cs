@@ -209,8 +209,8 @@ namespace ZALROZA.Core.Printing.VoucherTemplating
             Image img = this.docGen.GetImage(pz);
             int left = (pz.Location.Left + pz.Style.PaddingLeft).ToPrinterUnit();
             int top = (pz.Location.Top + pz.Style.PaddingTop).ToPrinterUnit();
-            float width = pz.ContentSize.Width;
-            float height = pz.ContentSize.Height;
+            float width = pz.ContentSize.Width.ToPrinterUnit();
+            float height = pz.ContentSize.Height.ToPrinterUnit();
             if (img != null)
             {
                 // The image is scaled to the zone's content size, not drawn at its natural size.
