@@ -32,8 +32,13 @@ namespace ZALROZA.Core
             if (subscriptions.TryGetValue(typeof(T), out var actions))
             {
                 // A snapshot is taken so handlers can subscribe or unsubscribe during publishing;
-                // the copy itself is made without the list lock.
-                foreach (var item in actions.ToList())
+                // the copy itself is made under the list lock.
+                List<object> snapshot;
+                lock (actions)
+                {
+                    snapshot = actions.ToList();
+                }
+                foreach (var item in snapshot)
                 {
                     ((Action<T>)item).Invoke(message);
                 }
