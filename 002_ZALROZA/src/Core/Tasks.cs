@@ -27,9 +27,9 @@ namespace ZALROZA.Core
         /// <returns></returns>
         public static Task WhenAll(Task[] tasks)
         {
-            // The returned task completes when all inputs finish, faulted or not, and does not
-            // carry their exceptions.
-            return Task.Factory.ContinueWhenAll(tasks, (t) => t);
+            // The returned task completes when all inputs finish, and faults with their
+            // exceptions if any of them faulted or was canceled.
+            return Task.Factory.ContinueWhenAll(tasks, (t) => { Task.WaitAll(t); return t; });
         }
     }
 }
