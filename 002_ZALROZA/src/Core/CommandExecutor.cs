@@ -227,8 +227,8 @@ namespace ZALROZA.Core
                     // through the threshold check.
                     ZalrozaLogger.Instance.LogException(ex);
                 }
-                // Set after loading, so the option's refund code, or "0000", overrides anything in
-                // the file data.
+                // Set after loading, so the option's refund code overrides the file data; with no
+                // code, "0000" leaves a refund option read from the file in place.
                 voucher.RefundOption = new Refund { RefundCode = !string.IsNullOrWhiteSpace(to.RefundOptionCode) ? to.RefundOptionCode : "0000" };
             }
 

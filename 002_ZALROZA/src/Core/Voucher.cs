@@ -156,7 +156,14 @@ namespace ZALROZA.Core
                     string directory = Path.GetDirectoryName(path);
                     if (!Directory.Exists(directory))
                     {
-                        Directory.CreateDirectory(directory);
+                        try
+                        {
+                            Directory.CreateDirectory(directory);
+                        }
+                        catch (Exception ex)
+                        {
+                            ZalrozaLogger.Instance.LogException(ex);
+                        }
                     }
                 }
             }
@@ -166,7 +173,14 @@ namespace ZALROZA.Core
                 // current time and the voucher number.
                 if (!Directory.Exists(path))
                 {
-                    Directory.CreateDirectory(path);
+                    try
+                    {
+                        Directory.CreateDirectory(path);
+                    }
+                    catch (Exception ex)
+                    {
+                        ZalrozaLogger.Instance.LogException(ex);
+                    }
                 }
 
                 string xmlName = "{0}_{1}.xml";
@@ -372,9 +386,10 @@ namespace ZALROZA.Core
                 };
             }
             var invoiceWithRefund = Invoices.Where(i => i.Refund != null && i.Refund.Method != RefundMethod.UNKNOWN).FirstOrDefault();
-            if (invoiceWithRefund != null)
+            // An invoice's refund option is taken only while the voucher has none chosen.
+            if (invoiceWithRefund != null && RefundOption.Method == RefundMethod.UNKNOWN && RefundOption.RefundCode == "0000")
             {
-                var refund = RefundOption.Method;
+                RefundOption = invoiceWithRefund.Refund;
             }
         }
         
