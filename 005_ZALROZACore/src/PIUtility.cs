@@ -223,6 +223,7 @@ namespace ZALROZA.Core {
                         Type itemType = null;
                         Func<IEnumerable<object>> getValue = () => {
                             return TSource.GetPropValueList(prop.Name)?.ToList().Select(o => {
+                                if (itemType == typeof(string)) return o;
                                 var newItem = Activator.CreateInstance(itemType, true);
                                 newItem.Assign(o);
                                 return Convert.ChangeType(newItem, itemType);

@@ -285,9 +285,8 @@ namespace ZALROZA.Core
                 path = path.ReplaceFirst(match.Value, "");
                 if (!string.IsNullOrWhiteSpace(sepExpression))
                 {
-                    // Removes every occurrence of the sub-path text from the base path, not just
-                    // the trailing one.
-                    path = path.Replace(sepExpression, "");
+                    // Removes the sub-path text from the end of the base path.
+                    path = path.Substring(0, path.Length - sepExpression.Length);
                     sepExpression = sepExpression.ReplaceFirst(".", "");
                 }
             }
@@ -461,9 +460,11 @@ namespace ZALROZA.Core
                         itemType = targetPropType.GetElementType();
 
                         //iterate and add items
-                        var propValueList = source.GetPropValueList(prop.Name)?.ToList()
+                        var propValueList = (source.GetPropValue(prop.Name) as Array)?.Cast<object>().ToList()
                                                   .Select(o =>
                                                   {
+                                                      if (itemType.IsValueType || itemType == typeof(string))
+                                                          return o;
                                                       var item = Activator.CreateInstance(itemType, true);
                                                       // Each element is copied with Assign, which always
                                                       // overrides, whatever the caller's override flag.
