@@ -276,6 +276,7 @@ namespace ZALROZA
                         if (VoucherData.Invoices.Count > 1)
                         {
                             MessageBoxHelper.ShowWarningMessage(FormStrings.ZALROZAMessage_MaxOneInvoicePerVoucher, MessageBoxButtons.OK, MessageBoxDefaultButton.Button1);
+                            VoucherData = null;
                             return;
                         }
                     }
