@@ -129,13 +129,13 @@ namespace ZALROZA
                     {
                         // is a barcode
                         this.ctxtVoucherNumber.Text = vno.Replace("-", "");
-                        RetriveVoucher(Number: ctxtVoucherNumber.Text);
+                        RetriveVoucher(barcode: ctxtVoucherNumber.Text);
                     }
                     else
                     {
                         // is a number
                         this.ctxtVoucherNumber.Text = vno;
-                        RetriveVoucher(vno);
+                        RetriveVoucher(Number: vno);
                     }
                 }
             }
@@ -576,6 +576,10 @@ namespace ZALROZA
                         string retrieveVoucher = PiWebMethodHelper.GetRetrieveVoucherXml(barcode, Number);
 
                         VoucherData = FenviRiaAPI.Instance.RetrieveVoucher(retrieveVoucher);
+                    }
+                    else
+                    {
+                        ClearVoucherData();
                     }
 
                 }
