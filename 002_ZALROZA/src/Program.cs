@@ -146,7 +146,7 @@ namespace ZALROZA
             }
             // IsFaulted is checked before Result because reading Result on a faulted task would
             // throw again.
-            if (!merchantConfig.IsFaulted && merchantConfig.Result != null)
+            if (!merchantConfig.IsFaulted && !merchantConfig.IsCanceled && merchantConfig.Result != null)
             {
                 ZalrozaLogger.Instance.LogMessage("Merchant config is available....");
                 SettingManager.Instance.UpdateSettings(merchantConfig.Result, isForced);
