@@ -155,7 +155,7 @@ namespace ZALROZA.Core
             if (Regex.IsMatch(dateText, CARD_DATE_FORMAT))
             {
                 DateTime expDate;
-                if(DateTime.TryParseExact(string.Format("01{0}",dateText),"ddMMyy",CultureInfo.CurrentCulture,DateTimeStyles.None,out expDate))
+                if(DateTime.TryParseExact(string.Format("01{0}",dateText),"ddMMyy",CultureInfo.InvariantCulture,DateTimeStyles.None,out expDate))
                 {
                     //get the last day of the given month
                     int daysInMonth = DateTime.DaysInMonth(expDate.Year, expDate.Month);
