@@ -29,10 +29,10 @@ namespace ZALROZA.Core.Configuration
              new ZalrozaCountryInfo{ CountryIsoCode = 620, CountryName = "PORTUGAL", CurrencyCode = 978, CurrencySymbol = "€", MinimumAmount= 61.35M   },
              new ZalrozaCountryInfo{ CountryIsoCode = 724 ,CountryName= "SPAIN", CurrencyCode = 978, CurrencySymbol = "€", MinimumAmount= 90.15M },
              new ZalrozaCountryInfo{ CountryIsoCode = 756, CountryName = "SWITZERLAND", CurrencyCode = 756,CurrencySymbol="CHF" ,MinimumAmount= 90.15M},
-             new ZalrozaCountryInfo{ CountryIsoCode = 724, CountryName = "THE NETHERLANDS", CurrencyCode = 980, CurrencySymbol = "€" ,MinimumAmount=90.15M},
+             new ZalrozaCountryInfo{ CountryIsoCode = 528, CountryName = "THE NETHERLANDS", CurrencyCode = 978, CurrencySymbol = "€" ,MinimumAmount=90.15M},
              new ZalrozaCountryInfo{ CountryIsoCode = 826, CountryName = "UNITED KINGDOM", CurrencyCode = 826, CurrencySymbol = "£" ,MinimumAmount=25.00M},
-             new ZalrozaCountryInfo{ CountryIsoCode = 380, CountryName = "ITALY", CurrencyCode = 980, CurrencySymbol = "€",MinimumAmount=90.15M},
-             new ZalrozaCountryInfo{ CountryIsoCode = 250, CountryName = "FRANCE", CurrencyCode = 980, CurrencySymbol = "€", MinimumAmount = 175.01M }
+             new ZalrozaCountryInfo{ CountryIsoCode = 380, CountryName = "ITALY", CurrencyCode = 978, CurrencySymbol = "€",MinimumAmount=90.15M},
+             new ZalrozaCountryInfo{ CountryIsoCode = 250, CountryName = "FRANCE", CurrencyCode = 978, CurrencySymbol = "€", MinimumAmount = 175.01M }
 
             };
         }
