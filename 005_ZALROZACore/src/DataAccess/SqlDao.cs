@@ -26,7 +26,7 @@ namespace ZALROZA.Core.DataAccess
                 // The connection is opened before the command is built and is disposed on every
                 // path, including exceptions.
                 connection.Open();
-                using (var command = new SqlCommand(SettingManager.Instance.Local.TicketDatabaseSettings.SqlQuery, connection)
+                using (var command = new SqlCommand(sql, connection)
                                   {
                                       CommandType = System.Data.CommandType.Text
                                   })
