@@ -144,9 +144,9 @@ namespace ZALROZA.Core.DataProcessor
                         li.VatRate = decimal.Parse(args[10]) / new decimal(100);
                         li.GrossAmount = decimal.Parse(args[13]) / new decimal(100);
                         // For gross 120.00 at 20%, gross / 1.20 = 100.00, so NetAmount receives
-                        // 20.00 and VatAmount receives 100.00, each rounded to two decimals.
-                        li.NetAmount = decimal.Round(li.GrossAmount - (li.GrossAmount / (decimal.One + (li.VatRate / 100))), 2);
-                        li.VatAmount = decimal.Round(li.GrossAmount / (decimal.One + (li.VatRate / 100)), 2);
+                        // 100.00 and VatAmount receives 20.00, each rounded to two decimals.
+                        li.NetAmount = decimal.Round(li.GrossAmount / (decimal.One + (li.VatRate / 100)), 2);
+                        li.VatAmount = decimal.Round(li.GrossAmount - (li.GrossAmount / (decimal.One + (li.VatRate / 100))), 2);
                         li.Quantity = int.Parse(args[14]);
                         li.HasExtraInformation = true;
                         li.ArticleCode = args[3];
