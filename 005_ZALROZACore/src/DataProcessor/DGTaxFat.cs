@@ -171,9 +171,9 @@ namespace ZALROZA.Core.DataProcessor
                 // parse gives 0 and makes the item not eligible.
                 item.IndividualItemValue = item.Quantity != 0 ? item.GrossAmount / item.Quantity : decimal.Zero;
                 // The same split as in the other readers: for 120.00 at 20%, NetAmount receives
-                // 20.00 and VatAmount receives 100.00.
-                item.NetAmount = decimal.Round(item.GrossAmount - (item.GrossAmount / (decimal.One + (item.VatRate / 100))), 2);
-                item.VatAmount = decimal.Round(item.GrossAmount / (decimal.One + (item.VatRate / 100)), 2);
+                // 100.00 and VatAmount receives 20.00.
+                item.VatAmount = decimal.Round(item.GrossAmount - (item.GrossAmount / (decimal.One + (item.VatRate / 100))), 2);
+                item.NetAmount = decimal.Round(item.GrossAmount / (decimal.One + (item.VatRate / 100)), 2);
                 item.Eligible = item.Quantity > 0;
                 invoice.LineItems.Add(item);
             }
