@@ -63,8 +63,8 @@ namespace ZALROZA.Core.DataProcessor
                     ArticleCode = lineNode.GetNodeValue("CodeArticle", false),
                     IsRefundedItem = lineNode.GetNodeValue<int>("TypeLigne", true) == (int)ZalrozaCore.Common.PIItemType.Remboursement
                 };
-                li.NetAmount = decimal.Round(li.GrossAmount - (li.GrossAmount / (decimal.One + (li.VatRate / 100))), 2);
-                li.VatAmount = decimal.Round(li.GrossAmount / (decimal.One + (li.VatRate / 100)), 2);
+                li.VatAmount = decimal.Round(li.GrossAmount - (li.GrossAmount / (decimal.One + (li.VatRate / 100))), 2);
+                li.NetAmount = decimal.Round(li.GrossAmount / (decimal.One + (li.VatRate / 100)), 2);
                 li.IndividualItemValue = li.Quantity != 0 ? li.GrossAmount / li.Quantity : decimal.Zero;
                 // A description that is missing or blank makes the line non-exportable and also
                 // non-eligible. This assumes GetNodeValue returns a non-null string.
