@@ -186,9 +186,9 @@ namespace ZALROZA.Core.DataProcessor
                              DepartmentName = xLine.GetNodeValue("department_name"),
                              IsRefundedItem = xLine.GetNodeValue<decimal>("item_gross_amount", true) < 0m,
                          };
-                // Eligibility always ends up as the inverse of the refunded flag, so a line with
-                // negative gross amount is never eligible.
-                li.Eligible = !li.IsRefundedItem;
+                // Eligibility keeps the value read from the file, but a line with negative gross
+                // amount is never eligible.
+                li.Eligible = li.Eligible && !li.IsRefundedItem;
 
                 // The check runs line by line before the line is added. The first negative line
                 // aborts the whole parse, and no partial invoice is returned.
@@ -263,7 +263,7 @@ namespace ZALROZA.Core.DataProcessor
             // the complete invoice.
             invoice.UpdateDiscountAmount();
             invoice.RefreshAmounts(true);
-            string refundOption = nav.GetNodeValue<string>("refund_option", false);
+            string refundOption = nav.GetNodeValue<string>("/taxfree_transaction_data/refund_option", false);
             // With no refund option, Refund stays null and refund_details below is ignored.
             if (!string.IsNullOrEmpty(refundOption))
                 invoice.Refund = new Refund { RefundCode = refundOption, Method = PISettingData.GetRefundMethodFromRefundCode(refundOption) };
