@@ -61,13 +61,15 @@ namespace ZALROZA.Core
         private static string GetArsPortugalFiscalNo(string fiscalnumber)
         {
             string sInv = string.Empty;
-            // Without "FISC." pos stays -1 and Substring throws. E.g. "SCONTR.FISC.034" gives
+            // Without "FISC." the whole number is used. E.g. "SCONTR.FISC.034" gives
             // "34/" plus the current year.
             int pos = fiscalnumber.LastIndexOf("FISC.", StringComparison.InvariantCultureIgnoreCase);
             if (pos > -1)
                 pos += 5;//length of FISC. prefix to be added
+            else
+                pos = 0;
             //convert fiscal noo to number and than to string to trip of prefix zeros
-            return string.Format("{0}/{1}", Int16.Parse(fiscalnumber.Substring(pos).Trim()).ToString(),DateTime.Now.Year);
+            return string.Format("{0}/{1}", Int64.Parse(fiscalnumber.Substring(pos).Trim()).ToString(),DateTime.Now.Year);
         }
 
         /// <summary>
