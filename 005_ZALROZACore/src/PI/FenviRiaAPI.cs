@@ -369,12 +369,13 @@ namespace ZALROZA.Core.PI
                     }
                     if (sOut == null)
                         return false;
-                    // An error envelope is logged but does not stop processing. The reply is still
+                    // An error envelope is logged and gives false. Only a normal reply is
                     // parsed as a CountrySearchResponse below.
                     if (sOut.Contains("server_client_data"))
                     {
                         var parsedXml = Utilities.DeserializeData<server_client_data>(sOut);
                         ZalrozaLogger.Instance.LogPiCall("Pi PerformCountrySearch - End with error : " + parsedXml.return_value.error_text);
+                        return false;
                     }
                     var countrySearchRep = Utilities.DeserializeData<CountrySearchResponse>(sOut);
 
