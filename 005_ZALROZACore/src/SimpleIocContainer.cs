@@ -208,7 +208,12 @@ namespace ZALROZA.Core
             Func<object> creator;
             // Registrations take precedence; an unregistered interface or abstract type falls to
             // ResolveByType and throws.
-            if (this.types.TryGetValue(contract, out creator))
+            bool found;
+            lock (typesLocks)
+            {
+                found = this.types.TryGetValue(contract, out creator);
+            }
+            if (found)
                 return creator();
             else
                 return ResolveByType(contract);
