@@ -226,7 +226,7 @@ namespace ZALROZA.Core
                         }
                         else
                         {
-                            if (lineValue.Trim().Contains(iniValueKey))
+                            if (lineValue.Trim().Split('=')[0].Trim() == iniValueKey)
                             {
                                 var findValue = lineValue.Trim().Split('=');
                                 if (findValue.Length > 1)
@@ -826,8 +826,8 @@ namespace ZALROZA.Core
             string invNo = string.Empty;
 
             int index = fiscalnumber.LastIndexOf("FISC.", StringComparison.InvariantCultureIgnoreCase);
-            if (index > -1) index += 5;
-            return string.Format("{0}/{1}", short.Parse((fiscalnumber.Substring(index)).Trim()).ToString(), DateTime.Now.Year);
+            if (index > -1) index += 5; else index = 0;
+            return string.Format("{0}/{1}", long.Parse((fiscalnumber.Substring(index)).Trim()).ToString(), DateTime.Now.Year);
         }
 
         /// <summary>

@@ -198,7 +198,7 @@ namespace ZALROZA.Core
 				// the file is reached.
 				while ((line = sr.ReadLine()) != null)
 				{
-					if (!line.Trim().StartsWith(";") && !line.Trim().StartsWith("[") && line.Trim().Contains(iniValueKey))
+					if (!line.Trim().StartsWith(";") && !line.Trim().StartsWith("[") && line.Trim().Split('=')[0].Trim() == iniValueKey)
 					{
 						string[] keyVal = line.Trim().Split('=');
 						if (keyVal.Length <= 1)
