@@ -37,9 +37,23 @@ namespace BelleTor.DeviceService.ClientLib
           try
           {
             // Invoked asynchronously so a slow listener does not hold up event dispatch.
-            // BeginInvoke on a delegate with more than one subscriber throws, and that error is
-            // only logged.
-            m_OnStatusUpdateEvent.BeginInvoke( this, (StatusUpdateEventArgs) args,null,null);
+            // Each subscriber runs on the thread pool, and an error from a subscriber is only logged.
+            StatusUpdateEventArgs statusArgs = (StatusUpdateEventArgs) args;
+            foreach( EventHandler<StatusUpdateEventArgs> listener in m_OnStatusUpdateEvent.GetInvocationList() )
+            {
+              EventHandler<StatusUpdateEventArgs> target = listener;
+              System.Threading.ThreadPool.QueueUserWorkItem( state =>
+              {
+                try
+                {
+                  target( this, statusArgs );
+                }
+                catch( Exception listenerEx )
+                {
+                  Logger.Error( listenerEx, ClassName, "handleEvent" );
+                }
+              } );
+            }
           }
           catch( Exception ex )
           {
