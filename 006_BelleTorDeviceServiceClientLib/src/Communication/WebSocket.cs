@@ -20,7 +20,7 @@ namespace BelleTor.DeviceService.ClientLib.Communication
         private EventHandler m_OnError;
         private EventHandler<WSMsgReceivedEventArgs> m_OnMessage;
 
-        private static EventWaitHandle wait4open_EventHandle;
+        private EventWaitHandle wait4open_EventHandle;
         private bool wait4open = false;
 
         private string m_className = null;
@@ -158,6 +158,13 @@ namespace BelleTor.DeviceService.ClientLib.Communication
             else
             {
                 Logger.Error(e.Exception, ClassName, "m_Socket_Error");            //do not throw
+                if (m_OnError != null)
+                {
+                    foreach (EventHandler handler in m_OnError.GetInvocationList())
+                    {
+                        handler.BeginInvoke(this, e, null, null);
+                    }
+                }
             }
         }
 
@@ -174,9 +181,12 @@ namespace BelleTor.DeviceService.ClientLib.Communication
                 try
                 {
                     // BeginInvoke runs handlers on the thread pool so the socket thread is not
-                    // blocked. It throws when more than one handler is attached, and exceptions
+                    // blocked. Each handler is started separately, and exceptions
                     // raised inside a handler are not caught here.
-                    m_OnClose.BeginInvoke(this, e, null, null);
+                    foreach (EventHandler handler in m_OnClose.GetInvocationList())
+                    {
+                        handler.BeginInvoke(this, e, null, null);
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -193,8 +203,12 @@ namespace BelleTor.DeviceService.ClientLib.Communication
             {
                 try
                 {
-                    // Same asynchronous dispatch as Closed, with the same single-handler limit.
-                    m_OnMessage.BeginInvoke(this, new WSMsgReceivedEventArgs(bco), null, null);
+                    // Same asynchronous dispatch as Closed, one handler at a time.
+                    WSMsgReceivedEventArgs args = new WSMsgReceivedEventArgs(bco);
+                    foreach (EventHandler<WSMsgReceivedEventArgs> handler in m_OnMessage.GetInvocationList())
+                    {
+                        handler.BeginInvoke(this, args, null, null);
+                    }
                 }
                 catch (Exception ex)
                 {
