@@ -101,7 +101,7 @@ namespace BelleTor.DeviceService.ClientLib
         // it.
         StringCollection value = new StringCollection();
         try {
-          value = RetrieveApplicationSetting<StringCollection>("DeviceImplementations");
+          value = RetrieveApplicationSetting<StringCollection>("DeviceImplementations") ?? new StringCollection();
         }
         catch (Exception ex) {
           Logger.Error(ex,this.GetType().FullName,"DeviceImplementations");
