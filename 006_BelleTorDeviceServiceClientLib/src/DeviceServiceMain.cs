@@ -63,14 +63,18 @@ namespace BelleTor.DeviceService.ClientLib
 
       try
       {
-        // Reconnecting to a different endpoint closes the current socket first; the same endpoint
-        // falls through and opens a new socket.
+        // Reconnecting closes the current socket first; a different endpoint starts over, the same
+        // endpoint falls through and opens a new socket.
         if( isConnected )
         {
           if (host != this.host || port != this.port)
           {
             disconnect();
             return connect(host, port, secure, requestForRelease);
+          }
+          else
+          {
+            disconnect();
           }
         }
 
@@ -288,7 +292,8 @@ namespace BelleTor.DeviceService.ClientLib
       {
         try 
         {
-          m_OnClose.BeginInvoke(this, e, null, null );
+          foreach( EventHandler handler in m_OnClose.GetInvocationList() )
+            handler.BeginInvoke( this, e, null, null );
         }
         catch( Exception ex )
         {
@@ -308,7 +313,8 @@ namespace BelleTor.DeviceService.ClientLib
         {
           try
           {
-            m_OnDirectIO.BeginInvoke( this, (DirectIOEventArgs) args, null, null );
+            foreach( EventHandler<DirectIOEventArgs> handler in m_OnDirectIO.GetInvocationList() )
+              handler.BeginInvoke( this, (DirectIOEventArgs) args, null, null );
           }
           catch (Exception ex)
           {
