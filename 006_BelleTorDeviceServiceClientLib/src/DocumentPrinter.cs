@@ -28,10 +28,11 @@ namespace BelleTor.DeviceService.ClientLib
                 {
                     try
                     {
-                        // BeginInvoke runs the handlers on a thread-pool thread, so handleEvent
+                        // BeginInvoke runs each handler on a thread-pool thread, so handleEvent
                         // returns without waiting for subscribers. An exception thrown inside a
                         // handler is not caught by this catch block.
-                        m_OnDocumentPrinterEvent.BeginInvoke(this, (DocumentPrinterEventArgs)args, null, null);
+                        foreach (EventHandler<DocumentPrinterEventArgs> handler in m_OnDocumentPrinterEvent.GetInvocationList())
+                            handler.BeginInvoke(this, (DocumentPrinterEventArgs)args, null, null);
                     }
                     catch (Exception ex)
                     {
