@@ -64,9 +64,9 @@ namespace BelleTor.DeviceService.ClientLib
                 {
                     try
                     {
-                        // BeginInvoke on a multicast delegate throws when more than one handler is
-                        // attached, so a second subscriber turns every event into a logged error.
-                        m_OnEFTEvent.BeginInvoke(this, (EFTEventArgs)args, null, null);
+                        // BeginInvoke needs a single-target delegate, so each handler is started on its own.
+                        foreach (EventHandler<EFTEventArgs> handler in m_OnEFTEvent.GetInvocationList())
+                            handler.BeginInvoke(this, (EFTEventArgs)args, null, null);
                     }
                     catch (Exception e)
                     {
