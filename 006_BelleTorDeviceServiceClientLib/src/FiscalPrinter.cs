@@ -83,7 +83,8 @@ namespace BelleTor.DeviceService.ClientLib
                         // Exceptions thrown inside a handler do not reach this catch. They are
                         // only seen by EndInvoke, which is never called here. Only an exception
                         // raised while starting the call is logged.
-                        m_OnStatusUpdateEvent.BeginInvoke(this, (StatusUpdateEventArgs)args, null, null);
+                        foreach (EventHandler<StatusUpdateEventArgs> handler in m_OnStatusUpdateEvent.GetInvocationList())
+                            handler.BeginInvoke(this, (StatusUpdateEventArgs)args, null, null);
                     }
                     catch (Exception e)
                     {
@@ -101,7 +102,8 @@ namespace BelleTor.DeviceService.ClientLib
                         // This works the same way as the status branch. The handlers run
                         // asynchronously, and only failures that happen while starting them are
                         // logged.
-                        m_OnDirectIO.BeginInvoke(this, (DirectIOEventArgs)args, null, null);
+                        foreach (EventHandler<DirectIOEventArgs> handler in m_OnDirectIO.GetInvocationList())
+                            handler.BeginInvoke(this, (DirectIOEventArgs)args, null, null);
 
                     }
                     catch (Exception e)
