@@ -40,7 +40,7 @@ namespace BelleTor.DeviceService.ClientLib
 
         #region Events
         /// <summary>
-        /// Only StatusUpdateEventArgs and DataEventArgs are dispatched, matched by exact type;
+        /// Only StatusUpdateEventArgs, DataEventArgs and DirectIOEventArgs are dispatched, matched by exact type;
         /// anything else throws NotImplementedException. Handlers run asynchronously, so their
         /// exceptions are not caught here.
         /// </summary>
@@ -52,7 +52,10 @@ namespace BelleTor.DeviceService.ClientLib
                 {
                     try
                     {
-                        m_OnStatusUpdateEvent.BeginInvoke(this, (StatusUpdateEventArgs)args, null, null);
+                        foreach (EventHandler<StatusUpdateEventArgs> handler in m_OnStatusUpdateEvent.GetInvocationList())
+                        {
+                            handler.BeginInvoke(this, (StatusUpdateEventArgs)args, null, null);
+                        }
                     }
                     catch (Exception e)
                     {
@@ -66,7 +69,27 @@ namespace BelleTor.DeviceService.ClientLib
                 {
                     try
                     {
-                        m_OnDataEvent.BeginInvoke(this, (DataEventArgs)args, null, null);
+                        foreach (EventHandler<DataEventArgs> handler in m_OnDataEvent.GetInvocationList())
+                        {
+                            handler.BeginInvoke(this, (DataEventArgs)args, null, null);
+                        }
+                    }
+                    catch (Exception e)
+                    {
+                        Logger.Error(e, ClassName, "handleEvent");
+                    }
+                }
+            }
+            else if (args.GetType() == typeof(DirectIOEventArgs))
+            {
+                if (m_OnDirectIO != null)
+                {
+                    try
+                    {
+                        foreach (EventHandler<DirectIOEventArgs> handler in m_OnDirectIO.GetInvocationList())
+                        {
+                            handler.BeginInvoke(this, (DirectIOEventArgs)args, null, null);
+                        }
                     }
                     catch (Exception e)
                     {
