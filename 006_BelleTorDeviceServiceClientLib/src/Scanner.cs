@@ -34,7 +34,7 @@ namespace BelleTor.DeviceService.ClientLib
         #region Events
         /// <summary>
         /// Dispatch matches the exact event type; handlers run asynchronously through BeginInvoke,
-        /// which needs exactly one subscriber per event.
+        /// which needs exactly one target per call.
         /// </summary>
         public void handleEvent(EventArgs args)
         {
@@ -44,7 +44,27 @@ namespace BelleTor.DeviceService.ClientLib
                 {
                     try
                     {
-                        m_OnDataEvent.BeginInvoke(this, (DataEventArgs)args, null, null);
+                        foreach (EventHandler<DataEventArgs> handler in m_OnDataEvent.GetInvocationList())
+                        {
+                            handler.BeginInvoke(this, (DataEventArgs)args, null, null);
+                        }
+                    }
+                    catch (Exception e)
+                    {
+                        Logger.Error(e, ClassName, "handleEvent");
+                    }
+                }
+            }
+            else if (args.GetType() == typeof(DirectIOEventArgs))
+            {
+                if (m_OnDirectIO != null)
+                {
+                    try
+                    {
+                        foreach (EventHandler<DirectIOEventArgs> handler in m_OnDirectIO.GetInvocationList())
+                        {
+                            handler.BeginInvoke(this, (DirectIOEventArgs)args, null, null);
+                        }
                     }
                     catch (Exception e)
                     {
@@ -58,7 +78,10 @@ namespace BelleTor.DeviceService.ClientLib
                 {
                     try
                     {
-                        m_OnStatusUpdateEvent.BeginInvoke(this, (StatusUpdateEventArgs)args, null, null);
+                        foreach (EventHandler<StatusUpdateEventArgs> handler in m_OnStatusUpdateEvent.GetInvocationList())
+                        {
+                            handler.BeginInvoke(this, (StatusUpdateEventArgs)args, null, null);
+                        }
                     }
                     catch (Exception e)
                     {
