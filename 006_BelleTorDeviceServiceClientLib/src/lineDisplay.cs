@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Threading.Tasks;
 using BelleTor.DeviceService.Definitions;
 using BelleTor.DeviceService.Definitions.DTO;
 using DeviceServiceResponse = BelleTor.DeviceService.Definitions.DTO.DeviceServiceResponse;
@@ -57,10 +58,12 @@ namespace BelleTor.DeviceService.ClientLib
                 {
                     try
                     {
-                        // BeginInvoke runs the handlers on a thread-pool thread, so handleEvent
+                        // The handlers run on a thread-pool thread, so handleEvent
                         // returns without waiting and the handlers must not assume the caller's
-                        // thread. The callback and state are null, and EndInvoke is never called.
-                        m_OnStatusUpdateEvent.BeginInvoke(this, (StatusUpdateEventArgs)args, null, null);
+                        // thread. The task is never awaited.
+                        EventHandler<StatusUpdateEventArgs> handler = m_OnStatusUpdateEvent;
+                        StatusUpdateEventArgs statusArgs = (StatusUpdateEventArgs)args;
+                        Task.Run(() => handler(this, statusArgs));
                     }
                     catch (Exception ex)
                     {
