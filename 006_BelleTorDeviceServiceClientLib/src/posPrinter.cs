@@ -51,7 +51,10 @@ namespace BelleTor.DeviceService.ClientLib
                     {
                         // Handlers run asynchronously on the thread pool. The caller does not wait
                         // for them, and a handler must be able to run alongside later updates.
-                        m_OnStatusUpdateEvent.BeginInvoke(this, (StatusUpdateEventArgs)args, null, null);
+                        foreach (EventHandler<StatusUpdateEventArgs> handler in m_OnStatusUpdateEvent.GetInvocationList())
+                        {
+                            handler.BeginInvoke(this, (StatusUpdateEventArgs)args, null, null);
+                        }
                     }
                     catch (Exception ex)
                     {
