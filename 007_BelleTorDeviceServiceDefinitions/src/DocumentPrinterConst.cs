@@ -230,11 +230,11 @@ namespace BelleTor.DeviceService.Definitions
     /// <summary>
     /// Can be sent at any time: the printer aborted the job for some reason (IPP_E_SERVER_ERROR_INTERNAL_ERROR)
     /// </summary>
-    public const int IPP_E_SERVER_ERROR_INTERNAL_ERROR = 0x501;
+    public const int IPP_E_SERVER_ERROR_INTERNAL_ERROR = 0x500;
     /// <summary>
     /// Can be sent at any time: the printer aborted the job for some reason (IPP_E_SERVER_ERROR_DEVICE_ERROR)
     /// </summary>
-    public const int IPP_E_SERVER_ERROR_DEVICE_ERROR = 0x505;
+    public const int IPP_E_SERVER_ERROR_DEVICE_ERROR = 0x504;
 
     /// <summary>
     /// IPP mime media type auto-sense value used only with the getSupportedMediaTypes function of IDocumentPrinter interface.
