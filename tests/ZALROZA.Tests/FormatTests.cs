@@ -72,6 +72,15 @@ namespace ZALROZA.Tests
         }
 
         [Fact]
+        public void StandardFilesRefundOptionBecomesTheVouchersRefundOption()
+        {
+            var voucher = Read(TransactionFileFormat.STANDARD, "standard.xml",
+                Sample("wincor.xml").Replace("</taxfree_transaction_data>", "<refund_option>0802</refund_option></taxfree_transaction_data>"));
+            Assert.Equal("0802", voucher.RefundOption.RefundCode);
+            Assert.Equal(RefundMethod.CASH_AIRPORT, voucher.RefundOption.Method);
+        }
+
+        [Fact]
         public void ArsTaxFreeDocumentIsRead()
         {
             var inv = AssertBagAndScarves(Read(TransactionFileFormat.ARS_TAXFREE, "ars.xml", Sample("ars_taxfree.xml")), "0001234");
@@ -115,6 +124,7 @@ namespace ZALROZA.Tests
 
             var v3 = AssertBagAndScarves(Read(TransactionFileFormat.DG_TAXFAT_V3, "dg3.txt", Sample("dg_taxfat_v3.txt"), "-FileName:dg3"), "0000001234");
             Assert.Equal(new DateTime(2028, 12, 31), v3.Customer.PassportExpirationDate);
+            Assert.All(new[] { v1, v2, v3 }, inv => Assert.Equal(new[] { 200m, 100m }, inv.LineItems.Select(l => l.NetAmount)));
         }
 
         /// <summary>Needs the SQL Server stand-in on 127.0.0.1:14330 with Samples/external_db.sql (build-and-test.sh starts it).</summary>
@@ -126,6 +136,7 @@ namespace ZALROZA.Tests
             db.SqlQuery = "SELECT TicketXml FROM Ticket WHERE IDTicket = @IdTicket";
 
             var inv = AssertBagAndScarves(Read(TransactionFileFormat.EXTERNAL_DB, "1001.txt", "", "-FileName:1001"), "1001");
+            Assert.Equal(new[] { 200m, 100m }, inv.LineItems.Select(l => l.NetAmount));
             Assert.Equal(PaymentMethod.ChargeCard, (PaymentMethod)inv.PaymentDetails.Single().Method);
             Assert.Equal(360m, inv.PaymentDetails.Single().Amount);
 
