@@ -1,533 +1,377 @@
 using System;
+using ZALROZA.Core.PI.XSD.Classes;
+using System.Xml.Serialization;
+using System.IO;
 using System.Text;
 using Microsoft.PointOfService;
 using System.Drawing;
+using ZALROZA.Core.Configuration;
 using System.Drawing.Imaging;
-using System.IO;
+using ZXing.QrCode;
+using ZXing;
 
 namespace ZALROZA.Core.Printing.Thermal
 {
-	/// <summary>
-	/// Wraps one OPOS receipt or fiscal printer. WorkingInstance is the shared copy that raises
-	/// events. The public constructor gives an instance without events.
-	/// </summary>
-	public class OposPrinter
-	{
-		private static OposPrinter _instance;
+    /// <summary>
+    /// Prints a parsed voucher on an OPOS receipt printer; each voucher line starts with a
+    /// two-character format code that selects logos, barcodes, QR codes, paper cuts or text
+    /// styling.
+    /// </summary>
+    internal class VoucherPrintOPOS: ThermalPrinter
+    {
+        protected virtual PosPrinter Printer
+        {
+            get
+            {
+                // Reads the shared printer instance on every access, so all calls in one voucher
+                // go to whatever device is current.
+                return OposPrinter.WorkingInstance.Printer as PosPrinter;
+            }
+        }
 
-		private PosCommon _thermalPrinter;
+        public VoucherPrintOPOS(string voucherDataXml)
+            : base(voucherDataXml)
+        {
+        }
 
-		public static OposPrinter WorkingInstance
-		{
-			get
-			{
-				// Lazy creation without locking, so this assumes single-threaded access.
-				if (_instance == null)
-				{
-					_instance = new OposPrinter(true);
-				}
-				return _instance;
-			}
-		}
+        #region Private Members
+        /// <summary>
+        /// const for max lines widths
+        /// </summary>
+        const int MAX_LINE_WIDTHS = 2;
+        protected readonly string ESC = "\x1b";							//Escape character
+        protected readonly string ESC_STORED_LOGO = "\x1b|1B";			//Print NV memory logo Command
+        protected readonly string ESC_BOLD = "\x1b|bC";					//Select Bold font
+        protected readonly string ESC_CENTERED = "\x1b|cA";				//Select Centered text
+        protected readonly string ESC_LARGE = "\x1b|2C";					//Select Large size font
+        protected readonly string ESC_2MMLINE = "\x1b|150uF";				//Print a 2mm new line
+        int[] RecLineChars = new int[MAX_LINE_WIDTHS];
+        #endregion PrivateMembers
 
-		public event OposPrinterEventhandler PrinterReportEvent;
+        #region Private functions
+        /// <summary>
+        /// Retrieves the alternative characters per line
+        /// </summary>
+        /// <param name="RecLineChars">array to contain the posible chars per line </param>
+        /// <returns>possible different chars per line</returns>
+        private long GetRecLineChars(ref int[] RecLineChars)
+        {
+            // Fills at most MAX_LINE_WIDTHS entries and returns how many were filled; a device
+            // reporting no widths returns 0 and leaves the array untouched.
+            long retVal = 0;
 
-		private bool WithEvent { get; set; }
+            // How many RecLineCharsList entries are there ? 
+            long TotalTypes = Printer.RecLineCharsList.GetLength(0);
+            if (TotalTypes == 0)
+            {
+                retVal = 0;
+            }
+            else
+            {
+                // Caps the copy so a device listing more widths than the array holds cannot index
+                // past its end.
+                if (TotalTypes > MAX_LINE_WIDTHS)
+                {
+                    TotalTypes = MAX_LINE_WIDTHS;
+                }
 
-		public ThermalPrinter CreateThermalPrintDocument(string voucherDocument)
-		{
-			// With a fiscal printer configured, vouchers go out as a non-fiscal document;
-			// otherwise they go to the plain OPOS receipt path.
-			if (Configuration.SettingManager.Instance.Country.UseFiscalPrinter)
-			{
-				return new VoucherPrintNonFiscal(voucherDocument);
-			}
-			return new VoucherPrintOPOS(voucherDocument);
-		}
+                for (int i = 0; i < TotalTypes; i++)
+                {
+                    RecLineChars[i] = (int)Printer.RecLineCharsList[i];
+                }
+                retVal = TotalTypes;
+            }
+            return retVal;
+        }
+        #endregion Private functions
 
-		private PosPrinter _posPrinter => _thermalPrinter as PosPrinter;
+        protected override void EndPage()
+        {
+            // Sends the escape sequence "|fP" on the receipt station, which in the OPOS escape set
+            // requests a paper cut.
+            Printer.PrintNormal(PrinterStation.Receipt, ESC + "|fP");
+        }
 
-		private FiscalPrinter _fiscalPrinter => _thermalPrinter as FiscalPrinter;
+        protected override void PrintVelvivelLogo(StringBuilder sb)
+        {
+            // The stored logo is used only when the device reports it is loaded and the country
+            // setting allows it; otherwise the bitmap is sent each time.
+            if (OposPrinter.WorkingInstance.LogoIsStored && SettingManager.Instance.Country.PrintOposNVRAMLogo)
+            {
+                Printer.PrintNormal(PrinterStation.Receipt, ESC_STORED_LOGO);
+            }
+            else
+            {
+                try
+                {
+                    // A failed bitmap print is logged and swallowed so a missing logo does not
+                    // abort the rest of the voucher.
+                    Printer.PrintMemoryBitmap(PrinterStation.Receipt, VelvivelLogo, Printer.RecLineWidth / 2, -2);
+                }
+                catch (PosControlException ex)
+                {
+                    ZalrozaLogger.Instance.LogError("Error when printing Memory Bitmap", 
+                        string.Format("{0}\n{1}", ex.Message, ex.StackTrace));
+                }
+            }
+        }
 
-		public PosCommon Printer
-		{
-			get
-			{
-				if (_thermalPrinter == null)
-				{
-					throw new ZalrozaException("[POSCONTROL] - The printer must be claimed before it used.", ZalrozaErrorCode.OPOS_PRINTER_INSTANCE_ERROR, "");
-				}
-				return _thermalPrinter;
-			}
-		}
+        protected override void PrintMerchantLogo(StringBuilder sb)
+        {
+            try
+            {
+                Printer.PrintMemoryBitmap(PrinterStation.Receipt, MerchantLogo, Printer.RecLineWidth / 2, -2);
+            }
+            catch (PosControlException ex)
+            {
+                ZalrozaLogger.Instance.LogError("Error when printing Memory Bitmap",
+                    string.Format("{0}\n{1}", ex.Message, ex.StackTrace));
+            }
+        }
 
-		public bool IsClaimed { get; set; }
+        protected override void PrintVelvivelBarcode(string barcode)
+        {
+            if (Printer.CapRecBarCode)
+            {
+                // ITF barcode at height 1200 spanning the full receipt width, with readable text
+                // printed below.
+                Printer.PrintBarCode(PrinterStation.Receipt, barcode, BarCodeSymbology.Itf,
+                        1200, Printer.RecLineWidth, -2, BarCodeTextPosition.Below);
+            }
+            else
+            {
+                ZalrozaLogger.Instance.LogWarning("No Alternative for printing barcode.");
+            }
+        }
+        
 
-		public bool LogoIsStored { get; set; }
+        protected override void FormatBoldText(StringBuilder sb, string text)
+        {
+            sb.Append(ESC_BOLD);
+        }
 
-		internal bool CanPrint
-		{
-			get
-			{
-				// Paper and cover flags start false until a status event sets them true. Until
-				// then, only a fiscal printer that is Idle and Online counts as ready, and a plain
-				// PosPrinter does not.
-				if (!PaperIsOK || !CoverIsOK)
-				{
-					return _fiscalPrinter?.State == ControlState.Idle && _fiscalPrinter?.PowerState == PowerState.Online;
-				}
-				return true;
-			}
-		}
+        protected override void FormatCenteredText(StringBuilder sb, ref string text)
+        {
+            sb.Append(ESC_CENTERED);
+        }
 
-		internal bool PaperIsOK { get; private set; }
+        protected override void FormatLargeText(StringBuilder sb, string text)
+        {
+            sb.Append(ESC_LARGE);
+        }
 
-		internal bool CoverIsOK { get; private set; }
+        protected override void PrintNewLine()
+        {
+            Printer.PrintNormal(PrinterStation.Receipt, ESC_2MMLINE);
+        }
 
-		public OposPrinter()
-		{
-			WithEvent = false;
-		}
+        protected override void PrintTextLine(string command, string text)
+        {
+            Printer.PrintNormal(PrinterStation.Receipt, command + text);
+        }
+        
+        protected override void PrintLine(PrintLineFormat plf, string line)
+        {
+            StringBuilder sb = new StringBuilder();
+            // Format codes are flags and are tested in a fixed order; several branches return
+            // early, so for a combined code the later flags and the text itself are never printed.
+            if ((plf & PrintLineFormat.PrintVELVIVELLogo) == PrintLineFormat.PrintVELVIVELLogo)
+            {
+                if (OposPrinter.WorkingInstance.LogoIsStored && SettingManager.Instance.Country.PrintOposNVRAMLogo)
+                {
+                    sb.Append(ESC_STORED_LOGO);
+                }
+                else
+                {
+                    try
+                    {
+                        Printer.PrintMemoryBitmap(PrinterStation.Receipt, VelvivelLogo, Printer.RecLineWidth / 2, -2);
+                    }
+                    catch (PosControlException ex)
+                    {
+                        ZalrozaLogger.Instance.LogError("Error when printing Memory Bitmap",
+                            string.Format("{0}\n{1}", ex.Message, ex.StackTrace));
+                    }
+                    // When the logo is sent as a bitmap, the line's text and any other flags are
+                    // dropped.
+                    return;
+                }
 
-		private OposPrinter(Boolean withEvent)
-		{
-			WithEvent = withEvent;
-		}
+            }
+            if ((plf & PrintLineFormat.Bold) == PrintLineFormat.Bold)
+            {
+                sb.Append(ESC_BOLD);
+            }
 
-		public void Claim(String printerLogicalName = null)
-		{
-			// When OPOS printing is turned off, Claim and Release do nothing, and IsClaimed stays
-			// false.
-			if (Configuration.SettingManager.Instance.Country.UseOposPrinting == false)
-				return;
+            // A NewLine code prints only a 2 mm feed; any bold prefix already built in sb is
+            // discarded.
+            if ((plf & PrintLineFormat.NewLine) == PrintLineFormat.NewLine)
+            {
+                Printer.PrintNormal(PrinterStation.Receipt, ESC_2MMLINE);
+                return;
+            }
 
-			if (String.IsNullOrEmpty(printerLogicalName))
-			{
-				printerLogicalName = Configuration.SettingManager.Instance.Country.Thermal_PrinterName;
-			}
+            // A cut code ends the page and ignores the text of the line.
+            if ((plf & PrintLineFormat.CutPaper) == PrintLineFormat.CutPaper)
+            {
+                EndPage();
+                return;
+            }
 
-			// Returns early if already claimed, so calling Claim again does not open a second
-			// device.
-			if (IsClaimed)
-				return;
-			var explorer = new PosExplorer();
-			DeviceInfo thermalDevice = null;
-			try
-			{
-				ZalrozaLogger.Instance.LogMessage("[POSCONTROL] - Start Create POS printer instance.");
-				string deviceCategory = Configuration.SettingManager.Instance.Country.UseFiscalPrinter ? "FiscalPrinter" : "PosPrinter";
-				// The category must match the configured printer type. Otherwise the lookup
-				// returns null and the exception below is raised.
-				thermalDevice = explorer.GetDevice(deviceCategory, printerLogicalName);
+            if (plf.HasFlag(PrintLineFormat.Centered))
+            {
+                sb.Append(ESC_CENTERED);
+            }
 
-				if (thermalDevice != null)
-				{
-					_thermalPrinter = explorer.CreateInstance(thermalDevice) as PosCommon;
-					ZalrozaLogger.Instance.LogMessage("[POSCONTROL] - POS Printer Instance created successfuly.");
-				}
-				else
-				{
-					// This exception is not a PosControlException, so it is not caught here and
-					// reaches the caller.
-					throw new ZalrozaException("POS Printer Device Cannot be null.", ZalrozaErrorCode.OPOS_PRINTER_INSTANCE_ERROR, "");
-				}
-			}
-			catch (PosControlException ex)
-			{
-				RaisePrinterEvent(OposPrinterEventType.ERROR, false, ex.Message);
-				Release();
-				IsClaimed = false;
-				ZalrozaLogger.Instance.LogError("[POSCONTROL] - " + ex.Message, ex.StackTrace);
-				return;
-			}
+            if (plf.HasFlag(PrintLineFormat.Large))
+            {
+                sb.Append(ESC_LARGE);
+            }
+            if ((plf & PrintLineFormat.Barcode) == PrintLineFormat.Barcode)
+            {
+                // Without barcode capability the barcode is only logged and the data falls through
+                // to print as plain text.
+                if (Printer.CapRecBarCode)
+                {
+                    Printer.PrintBarCode(PrinterStation.Receipt, line, BarCodeSymbology.Itf,
+                        1200, Printer.RecLineWidth, -2, BarCodeTextPosition.Below);
+                    return;
+                }
+                else
+                {
+                    ZalrozaLogger.Instance.LogWarning("No Alternative for printing barcode.");
+                }
+            }
+            if (plf.HasFlag(PrintLineFormat.PrintCustomsLogo))
+            {
+                try
+                {
+                    Printer.PrintMemoryBitmap(PrinterStation.Receipt, CustomsLogo, Printer.RecLineWidth / 2, -2);
+                }
+                catch (PosControlException ex)
+                {
+                    ZalrozaLogger.Instance.LogError("Error when printing Memory Bitmap",
+                        string.Format("{0}\n{1}", ex.Message, ex.StackTrace));
+                }
+            }
+            if (plf.HasFlag(PrintLineFormat.PrintQRcode))
+            {
+                if (Printer.CapRecBarCode)
+                {
+                    // The country setting chooses between the printer's own QR symbology and a
+                    // ZXing-rendered image sent as a bitmap.
+                    if (!SettingManager.Instance.Country.PrintOposImageQrCode)
+                    {
+                        Printer.PrintBarCode(PrinterStation.Receipt, line,
+                            BarCodeSymbology.QRCode, Printer.RecLineHeight - 5,
+                            Printer.RecLineWidth - 5, -2, BarCodeTextPosition.None);
+                    }
+                    else
+                    {
+                        var Writer = new BarcodeWriter();
+                        Writer.Format = BarcodeFormat.QR_CODE;
+                        Writer.Options = new QrCodeEncodingOptions
+                        {
+                            Height = 300,
+                            Width = 300,
+                            Margin = 2,
+                            QrVersion = 14,
+                            ErrorCorrection = ZXing.QrCode.Internal.ErrorCorrectionLevel.M,
+                            PureBarcode = true
+                        };
+                        System.Drawing.Bitmap bmp = Writer.Write(line);
+                        using (System.IO.MemoryStream mes = new System.IO.MemoryStream())
+                        {
+                            // The bitmap is round-tripped through JPEG in memory and reloaded
+                            // before printing.
+                            bmp.Save(mes, ImageFormat.Jpeg);
+                            bmp = new System.Drawing.Bitmap(mes);
+                            Printer.PrintMemoryBitmap(PrinterStation.Receipt, bmp, Printer.RecLineWidth - 400, -2);
 
-			// Handlers are attached before Open so that status and error events from the first
-			// claim are not missed.
-			if (WithEvent)
-			{
-				AddErrorEvent(_thermalPrinter);
-				AddStatusUpdateEvent(_thermalPrinter);
-				AddOutputCompleteEvent(_thermalPrinter);
-			}
-			try
-			{
-				ZalrozaLogger.Instance.LogMessage("[POSCONTROL] - Start Claiming POS printer.");
-				_thermalPrinter.Open();
-				// Waits up to 1000 ms for exclusive access. If another application holds the
-				// device, this throws and the printer is released.
-				_thermalPrinter.Claim(1000);
-				if (_thermalPrinter is FiscalPrinter)
-				{
-					// Power notification must be set before DeviceEnabled; OPOS rejects changing
-					// it while the device is enabled.
-					_fiscalPrinter.PowerNotify = PowerNotification.Enabled;
-				}
-				_thermalPrinter.DeviceEnabled = true;
-				if (_thermalPrinter is FiscalPrinter)
-				{
-					const int CustomGlyphImagePrinting = 4014;
-					_fiscalPrinter.DirectIO(0, CustomGlyphImagePrinting, new string[] { "290" });
-				}
-				if (_thermalPrinter is PosPrinter)
-				{
-					_posPrinter.RecLetterQuality = true;
-					_posPrinter.MapMode = MapMode.Metric;
-					try
-					{
-						// Some devices reject this code page. The failure is only logged, so the
-						// claim still succeeds with the device's default character set.
-						_posPrinter.CharacterSet = 1252;
-					}
-					catch (Exception ex)
-					{
-						ZalrozaLogger.Instance.LogException(ex);
-					}
-				}
-				if (_thermalPrinter is FiscalPrinter)
-				{
-					// it is necessary for the nonfiscal mode
-					_fiscalPrinter.ResetPrinter();
-				}
+                        }
+                    }
 
-				// IsClaimed is set only after every setup step has passed. On any failure the
-				// printer is released and IsClaimed keeps its old value.
-				IsClaimed = true;
-				ZalrozaLogger.Instance.LogMessage("[POSCONTROL] - POS printer claimed successfully.");
-				RaisePrinterEvent(OposPrinterEventType.PRINTERENABLED, IsClaimed, "The printer is available.");
-			}
-			catch (PosControlException ex)
-			{
-				RaisePrinterEvent(OposPrinterEventType.PRINTERERROR, false, ex.Message);
-				Release();
-				ZalrozaLogger.Instance.LogException(ex);
-			}
-			catch (Exception ex)
-			{
-				RaisePrinterEvent(OposPrinterEventType.ERROR, false, ex.Message);
-				Release();
-				ZalrozaLogger.Instance.LogException(ex);
-			}
-		}
-		public void Release()
-		{
-			if (Configuration.SettingManager.Instance.Country.UseOposPrinting == false)
-				return;
+                    return;
+                }
+                else
+                {
+                    ZalrozaLogger.Instance.LogWarning("No Alternative for printing Qrcode.");
+                }
+            }
+            if ((plf & PrintLineFormat.PrintMerchantLogo) == PrintLineFormat.PrintMerchantLogo)
+            {
+                try
+                {
+                    Printer.PrintMemoryBitmap(PrinterStation.Receipt, MerchantLogo, Printer.RecLineWidth / 2, -2);
+                }
+                catch (PosControlException ex)
+                {
+                    ZalrozaLogger.Instance.LogError("Error when printing Memory Bitmap",
+                        string.Format("{0}\n{1}", ex.Message, ex.StackTrace));
+                }
+            }
+            // Style escapes accumulated in sb prefix the text so they apply to this line only.
+            sb.AppendLine(line);
+            Printer.PrintNormal(PrinterStation.Receipt, sb.ToString());
+        }
+        
+        #region "Public Method"
 
-			if (_thermalPrinter != null)
-			{
-				ZalrozaLogger.Instance.LogMessage("[POSCONTROL] - Start realeasing POS printer.");
-				try
-				{
-					// The fiscal DirectIO call is sent only if the printer was fully claimed.
-					// Otherwise the device may not accept commands.
-					if (_fiscalPrinter != null && IsClaimed)
-					{
-						const int CustomGlyphImagePrinting = 4014;
-						_fiscalPrinter.DirectIO(0, CustomGlyphImagePrinting, new string[] { "290" });
-					}
-					if (_thermalPrinter.DeviceEnabled == true)
-					{
-						_thermalPrinter.DeviceEnabled = false;
-					}
-					if (_thermalPrinter.Claimed == true)
-					{
-						_thermalPrinter.Release();
-						ZalrozaLogger.Instance.LogMessage("[POSCONTROL] - POS Printer released successfully.");
-					}
-				}
-				catch (PosControlException ex)
-				{
-					// Even when this rethrows, the finally block still detaches handlers, closes
-					// the device and clears the reference, so the next Claim starts fresh.
-					throw new ZalrozaException(ex.Message, ex, ZalrozaErrorCode.OPOS_PRINTER_INSTANCE_ERROR);
-				}
-				finally
-				{
-					if (WithEvent)
-					{
-						RemoveErrorEvent(_thermalPrinter);
-						RemoveOutputCompleteEvent(_thermalPrinter);
-						RemoveStatusUpdateEvent(_thermalPrinter);
-					}
-					_thermalPrinter.Close();
-					// IsClaimed is reset together with the printer reference, so the next Claim
-					// creates the device again.
-					_thermalPrinter = null;
-					IsClaimed = false;
-				}
-			}
-		}
+        /// <summary>
+        /// Prints and writes thermal voucher parsed xml from Voucher Xml
+        /// </summary>
+        public override void Print()
+        {
+            // Prints nothing, silently, when the printer is not ready, no voucher was parsed, or
+            // it has no lines.
+            if (PrinterIsReady && _thermalVoucher != null && _thermalVoucher.voucher_lines.print_line.Length > 0)
+            {
+                try
+                {
+                    int[] RecLineChars = new int[MAX_LINE_WIDTHS];
+                    // Lines are queued in a transaction and sent together when the Normal control
+                    // call below completes it.
+                    Printer.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Transaction);
+                    // Switches to the first reported width only when the device offers more than
+                    // one.
+                    if(GetRecLineChars(ref RecLineChars) > 1)
+                    {
+                        Printer.RecLineChars = RecLineChars[0];
+                    }
+                    // Tightens line spacing by 50 units from the current value for this voucher;
+                    // the original value is put back once the voucher is sent.
+                    int originalLineSpacing = Printer.RecLineSpacing;
+                    Printer.RecLineSpacing = originalLineSpacing - 50;
 
-		public void CheckHealth()
-		{
-			if (IsClaimed)
-			{
-				// Does nothing unless the printer is claimed. It runs an external check and then
-				// prints a test page, which uses paper.
-				_thermalPrinter.CheckHealth(HealthCheckLevel.External);
-				if (_thermalPrinter is PosPrinter)
-				{
-					PosPrinter _posPrint = _thermalPrinter as PosPrinter;
-					if (LogoIsStored)
-					{
-						// Prints the bitmap stored in slot 1 by SetZalrozaLogo. The slot number
-						// must match the one used in SetBitmap.
-						_posPrint.PrintNormal(PrinterStation.Receipt, "\x1B|1B");
-					}
-					_posPrint.PrintNormal(PrinterStation.Receipt, "Test Special character Raw \n ");
-					_posPrint.PrintNormal(PrinterStation.Receipt, "»¼½¾¿ÀÁÂÃÄÅÆÇÈÉÊËÌÍÎÏÐÑÒÓÔÕÖ×ØÙÚÛÜÝÞßàáâãäåæçèéêëìíîïðñòóôõö÷øùúûüýþÿ");
-					// Escape sequence that ends the test page with a feed and cut.
-					_posPrint.PrintNormal(PrinterStation.Receipt, "\x1B|fP");
-				}
-				if (_thermalPrinter is FiscalPrinter)
-				{
-					FiscalPrinter _fiscalPrint = _thermalPrinter as FiscalPrinter;
+                    ZalrozaLogger.Instance.LogMessage("Start Printing voucher.");
 
-					_fiscalPrint.BeginNonFiscal();
-					_fiscalPrint.PrintNormal(FiscalPrinterStations.Receipt, "»¼½¾¿ÀÁÂÃÄÅÆÇÈÉÊËÌÍÎÏÐÑÒÓÔÕÖ×ØÙÚÛÜÝÞßàáâãäåæçèéêëìíîïðñòóôõö÷øùúûüýþÿ");
-					_fiscalPrint.PrintNormal(FiscalPrinterStations.Receipt, "Riga con PrintNormal");
-					String DIRECTIOdata = "";
-					const int CustOnOffPrinting = 1064;
-					// Each record is "01", a one-digit style code, and text padded with spaces and
-					// cut to MessageLength characters. Substring throws if MessageLength is longer
-					// than the padded text.
-					DIRECTIOdata = "01" + "1" + ("Riga Normale" + "                                              ").Substring(0, _fiscalPrint.MessageLength);
-					_fiscalPrint.DirectIO(0, CustOnOffPrinting, new string[] { DIRECTIOdata });
-					DIRECTIOdata = "01" + "2" + ("Riga evidenziata / grassetto" + "                                              ").Substring(0, _fiscalPrint.MessageLength);
-					_fiscalPrint.DirectIO(0, CustOnOffPrinting, new string[] { DIRECTIOdata });
-					DIRECTIOdata = "01" + "3" + ("Riga doppia" + "                                              ").Substring(0, _fiscalPrint.MessageLength);
-					_fiscalPrint.DirectIO(0, CustOnOffPrinting, new string[] { DIRECTIOdata });
-					DIRECTIOdata = "01" + "4" + ("Riga doppia e evidenziata / grassetto" + "                                              ").Substring(0, _fiscalPrint.MessageLength);
-					_fiscalPrint.DirectIO(0, CustOnOffPrinting, new string[] { DIRECTIOdata });
-					_fiscalPrint.EndNonFiscal();
-				}
-			}
-		}
-		public void SetZalrozaLogo(Bitmap logo)
-		{
-			if (_thermalPrinter is PosPrinter)
-			{
-				PosPrinter _posPrint = _thermalPrinter as PosPrinter;
-				// Stores the logo once per instance, and only on receipt printers that support
-				// bitmaps. Fiscal printers are skipped.
-				if (!LogoIsStored && _posPrint.CapRecBitmap)
-				{
-					bool success = false;
-					// Relative path, so the file is written in the current directory and deleted
-					// afterwards.
-					String imagePath = $"PrinterLogo.bmp";
-					ZalrozaLogger.Instance.LogMessage("[POSCONTROL] - Start Registering logo in printer NVRAM");
-					// Up to 5 attempts. Only the "not initialized" failure waits 1 s before
-					// retrying; other errors retry straight away.
-					for (int i = 0; i < 5; i++)
-					{
-						try
-						{
-							if (!File.Exists(imagePath))
-							{
-								logo.Save(imagePath, ImageFormat.Bmp);
-							}
+                    // Lines shorter than two characters carry no format code and are skipped.
+                    foreach (var line in _thermalVoucher.voucher_lines.print_line)
+                    {
+                        // 2-Bytes command, and then text.
+                        if (line.Length >= 2)
+                        {
+                            PrintLineFormat plf = PrintLineFormatting.GetPrintLineFormat(line.Substring(0, 2));
+                            PrintLine(plf, line.Substring(2));
+                        }
+                    }
+                    Printer.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Normal);
+                    Printer.RecLineSpacing = originalLineSpacing;
 
-							var widthDivisor = 1;
-							if (logo.Width < 300)
-							{
-								widthDivisor = 2; // to reduce the image size
-							}
-							// Slot 1 must match the escape code used in CheckHealth. Logos
-							// narrower than 300 px are set to half the receipt width, and -2
-							// centers the image.
-							_posPrint.SetBitmap(1, PrinterStation.Receipt, imagePath, _posPrint.RecLineWidth / widthDivisor, -2);
-							success = true;
-							LogoIsStored = true;
-							ZalrozaLogger.Instance.LogMessage("[POSCONTROL] - Image registered successfully in NVRAM.");
-						}
-						catch (PosControlException bex)
-						{
-							// retry because sometime the setbitmap fails during power-up which may take sometime to initialize
-							// but with the ErrorCode 111
-							if (bex.ErrorCode == ErrorCode.Failure && bex.ErrorCodeExtended == 0 && bex.Message == "It is not initialized.")
-							{
-								//initial logo setup must retry
-								System.Threading.Thread.Sleep(1000); // wait 1s
-							}
-							else
-							{
-								ZalrozaLogger.Instance.LogError("Error Setting bitmap to the NVRAM", $"{bex.Message}\n{bex.StackTrace}");
-							}
-						}
-						catch (Exception ex)
-						{
-							ZalrozaLogger.Instance.LogError("Unhandled error while setting bitmap to the NVRAM", $"{ex.Message}\n{ex.StackTrace}");
-						}
-						if (success) break;
-					}
-					if (!success)
-					{
-						LogoIsStored = false;
-						ZalrozaLogger.Instance.LogWarning("Unable to set image to the memory.");
-					}
-					if (File.Exists(imagePath))
-					{
-						File.Delete(imagePath);
-					}
-				}
-			}
-		}
-
-		public string GetPrinterInfo()
-		{
-			StringBuilder stringBuilder = new StringBuilder();
-			if (CanPrint)
-			{
-				stringBuilder.AppendLine("Printer is Ready");
-			}
-
-			else
-			{
-				stringBuilder.AppendLine("Printer is not ready to print");
-			}
-
-			if (_thermalPrinter is PosPrinter)
-			{
-				PosPrinter _posPrint = _thermalPrinter as PosPrinter;
-				if (_posPrint.CapRecBarCode)
-				{
-					stringBuilder.AppendLine("Printing Barcode is supported.");
-				}
-				if (_posPrint.CapRecBitmap)
-				{
-					stringBuilder.AppendLine("Printing Bitmap is supported.");
-				}
-				if (LogoIsStored)
-				{
-					stringBuilder.AppendLine("VELVIVEL logo is registered to printer's memory.");
-				}
-			}
-
-			return stringBuilder.ToString();
-		}
-
-
-		private void RaisePrinterEvent(OposPrinterEventType type, bool canprint, string eventMessage)
-		{
-			if (WithEvent)
-				PrinterReportEvent?.Invoke(this, new OposPrinterEventArg(type, canprint, eventMessage));
-		}
-
-		protected void AddErrorEvent(object eventSource)
-		{
-			// Events are found by name through reflection, so a device class without that event is
-			// skipped quietly.
-			System.Reflection.EventInfo ei = eventSource.GetType().GetEvent("ErrorEvent");
-			if (ei != null)
-				ei.AddEventHandler(eventSource, new DeviceErrorEventHandler(OnErrorEvent));
-		}
-
-		protected void OnErrorEvent(object source, DeviceErrorEventArgs e)
-		{
-			RaisePrinterEvent(OposPrinterEventType.PRINTERERROR, false, e.ErrorCodeExtended.ToString());
-			// Clears the failed output instead of retrying it, so the job is dropped after the
-			// error is reported.
-			e.ErrorResponse = ErrorResponse.Clear;
-		}
-
-		protected void RemoveErrorEvent(object eventSource)
-		{
-			System.Reflection.EventInfo ei = eventSource.GetType().GetEvent("ErrorEvent");
-			if (ei != null)
-				ei.RemoveEventHandler(eventSource, new DeviceErrorEventHandler(OnErrorEvent));
-		}
-
-		protected void AddStatusUpdateEvent(Object eventSource)
-		{
-			System.Reflection.EventInfo ei = eventSource.GetType().GetEvent("StatusUpdateEvent");
-			if (ei != null)
-				ei.AddEventHandler(eventSource, new StatusUpdateEventHandler(OnStatusUpdateEvent));
-		}
-
-		protected void OnStatusUpdateEvent(object source, StatusUpdateEventArgs e)
-		{
-			// Standard UPOS status codes for cover and receipt paper. Near-empty still counts as
-			// paper OK.
-			const int StatusCoverOpen = 11;
-			const int StatusCoverOK = 12;
-			const int StatusReceiptEmpty = 24;
-			const int StatusReceiptNearEmpty = 25;
-			const int StatusReceiptPaperOK = 26;
-			switch (e.Status)
-			{
-				case StatusCoverOpen:
-					CoverIsOK = false;
-					RaisePrinterEvent(OposPrinterEventType.COVERSTATUSUPDATE, CanPrint, "");
-					break;
-				case StatusReceiptEmpty:
-					PaperIsOK = false;
-					RaisePrinterEvent(OposPrinterEventType.PAPERSTATUSUPDATE, CanPrint, "");
-					break;
-				case StatusCoverOK:
-					CoverIsOK = true;
-					RaisePrinterEvent(OposPrinterEventType.COVERSTATUSUPDATE, CanPrint, "");
-					break;
-				case StatusReceiptPaperOK:
-					PaperIsOK = true;
-					RaisePrinterEvent(OposPrinterEventType.PAPERSTATUSUPDATE, CanPrint, "");
-					break;
-				case StatusReceiptNearEmpty:
-					PaperIsOK = true;
-					RaisePrinterEvent(OposPrinterEventType.PAPERSTATUSUPDATE, CanPrint, "");
-					break;
-				default:
-					break;
-
-			}
-		}
-		protected void RemoveStatusUpdateEvent(Object eventSource)
-		{
-			System.Reflection.EventInfo ei = eventSource.GetType().GetEvent("StatusUpdateEvent");
-			if (ei != null)
-				ei.RemoveEventHandler(eventSource,
-				new StatusUpdateEventHandler(OnStatusUpdateEvent));
-		}
-
-		protected void AddOutputCompleteEvent(Object eventSource)
-		{
-			System.Reflection.EventInfo ei = eventSource.GetType().GetEvent("OutputCompleteEvent");
-			if (ei != null)
-				ei.AddEventHandler(eventSource, new OutputCompleteEventHandler(OnOutputCompleteEvent));
-		}
-
-		protected void OnOutputCompleteEvent(object source, OutputCompleteEventArgs e)
-		{
-			RaisePrinterEvent(OposPrinterEventType.OUTPUTCOMPLETE, true, "Printing complete.");
-		}
-
-		protected void RemoveOutputCompleteEvent(Object eventSource)
-		{
-			System.Reflection.EventInfo ei = eventSource.GetType().GetEvent("OutputCompleteEvent");
-			if (ei != null)
-				ei.RemoveEventHandler(eventSource, new OutputCompleteEventHandler(OnOutputCompleteEvent));
-		}
-	}
-
-
-	// EVENTS
-
-	public class OposPrinterEventArg : EventArgs
-	{
-		public OposPrinterEventType EventType { get; set; }
-		public bool CanPrint { get; set; }
-
-		public string EventMessage { get; set; }
-
-		public OposPrinterEventArg()
-		{
-
-		}
-		public OposPrinterEventArg(OposPrinterEventType type, bool canprint, string eventMessage)
-		{
-			this.EventType = type;
-			this.CanPrint = canprint;
-			this.EventMessage = eventMessage;
-		}
-	}
+                    ZalrozaLogger.Instance.LogMessage("Voucher printing complete.");
+                }
+                catch (PosControlException ex)
+                {
+                    throw new ZalrozaException(@"[POSCONTROL] - Error while printing voucher."
+                        , ex, ZalrozaErrorCode.OPOS_PRINTER_INSTANCE_ERROR);
+                }
+                catch (Exception ex)
+                {
+                    throw new ZalrozaException(@"[POSCONTROL] - Error while printing voucher."
+                        , ex, ZalrozaErrorCode.OPOS_PRINTER_INSTANCE_ERROR);
+                }
+            }
+        }
+        #endregion
+    }
 }
