@@ -6,20 +6,20 @@ using ZALROZA.Core.Configuration;
 namespace ZALROZA.Tests
 {
     /// <summary>
-    /// Reads a temporary copy of the config folder shipped in 002_ZALROZA/config and gives the process-wide
+    /// Reads a temporary copy of the config folder shipped in ZALROZA/config and gives the process-wide
     /// settings what the PI calls need from it (the PI server address and the terminal), leaving values other
     /// tests already set in place. The settings object is the same one the Core tests register.
     /// </summary>
     public class PiConfigFixture
     {
-        /// <summary>The repository folder: the first folder above the test assembly that holds 002_ZALROZA/config.</summary>
+        /// <summary>The repository folder: the first folder above the test assembly that holds ZALROZA/config.</summary>
         public static readonly string Repo = FindRepo();
 
         public string ConfigFolder { get; }
 
         public PiConfigFixture()
         {
-            ConfigFolder = CopyFolder(Path.Combine(Repo, "002_ZALROZA", "config"),
+            ConfigFolder = CopyFolder(Path.Combine(Repo, "ZALROZA", "config"),
                 Path.Combine(Path.GetTempPath(), "zalroza-pi-" + Guid.NewGuid().ToString("N"), "config"));
             SettingManager.CONFIG_FOLDER_PATH = ConfigFolder;
             var shipped = new SettingManager();
@@ -60,7 +60,7 @@ namespace ZALROZA.Tests
         private static string FindRepo()
         {
             var dir = new DirectoryInfo(Path.GetDirectoryName(typeof(PiConfigFixture).Assembly.Location));
-            while (!Directory.Exists(Path.Combine(dir.FullName, "002_ZALROZA", "config")))
+            while (!Directory.Exists(Path.Combine(dir.FullName, "ZALROZA", "config")))
                 dir = dir.Parent;
             return dir.FullName;
         }

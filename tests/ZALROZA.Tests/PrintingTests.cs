@@ -30,7 +30,7 @@ namespace ZALROZA.Tests
 
         private static Layout ShippedLayout(string name) =>
             Newtonsoft.Json.JsonConvert.DeserializeObject<Layout>(
-                File.ReadAllText(Path.Combine(PiConfigFixture.Repo, "002_ZALROZA", "config", "Template", name)));
+                File.ReadAllText(Path.Combine(PiConfigFixture.Repo, "ZALROZA", "config", "Template", name)));
 
         private static List<string> Texts(VoucherPrintDocument doc) =>
             doc.DocBuilder.GeneratePages().SelectMany(p => p)

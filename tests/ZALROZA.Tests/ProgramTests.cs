@@ -60,7 +60,7 @@ namespace ZALROZA.Tests
 
         private static (int, string) Run(string config, params string[] args)
         {
-            var exe = Path.Combine(Repo, "002_ZALROZA", "bin", "Release", "ZALROZA.exe");
+            var exe = Path.Combine(Repo, "ZALROZA", "bin", "Release", "ZALROZA.exe");
             var start = new ProcessStartInfo("xvfb-run", "-a mono \"" + exe + "\" \"-ConfigFolder:" + config + "\" " + string.Join(" ", args))
             {
                 UseShellExecute = false,
@@ -82,9 +82,9 @@ namespace ZALROZA.Tests
             }
         }
 
-        /// <summary>A fresh copy of 002_ZALROZA/config in a temporary folder.</summary>
+        /// <summary>A fresh copy of ZALROZA/config in a temporary folder.</summary>
         private static string CopyConfig() =>
-            PiConfigFixture.CopyFolder(Path.Combine(Repo, "002_ZALROZA", "config"),
+            PiConfigFixture.CopyFolder(Path.Combine(Repo, "ZALROZA", "config"),
                 Path.Combine(Path.GetTempPath(), "zalroza-program-" + Guid.NewGuid().ToString("N"), "config"));
 
         private static void Edit(string config, string file, Action<XElement> change)

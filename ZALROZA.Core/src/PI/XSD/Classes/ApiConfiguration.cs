@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace ZALROZA.Core.PI.XSD.Classes
 {
-    // ApiConfiguration, ConfigStore, ConfigCountry and ConfigChargeStructure: the copies in 002 Core
+    // ApiConfiguration, ConfigStore, ConfigCountry and ConfigChargeStructure: the copies in ZALROZA/src/Core
     // ConfigurationService.cs build.
 
     /// <summary>

@@ -355,7 +355,7 @@ namespace ZALROZA.Core.PI.XSD.Classes {
     }
     
     // refund_option, charge_structure, address, country, store_configMerchant_info and
-    // store_configHeadoffice_info: the fuller copies in 002 Core XML_classes.cs build.
+    // store_configHeadoffice_info: the fuller copies in ZALROZA/src/Core XML_classes.cs build.
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
