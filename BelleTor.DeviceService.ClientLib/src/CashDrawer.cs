@@ -41,12 +41,11 @@ namespace BelleTor.DeviceService.ClientLib
             StatusUpdateEventArgs statusArgs = (StatusUpdateEventArgs) args;
             foreach( EventHandler<StatusUpdateEventArgs> listener in m_OnStatusUpdateEvent.GetInvocationList() )
             {
-              EventHandler<StatusUpdateEventArgs> target = listener;
               System.Threading.ThreadPool.QueueUserWorkItem( state =>
               {
                 try
                 {
-                  target( this, statusArgs );
+                  listener( this, statusArgs );
                 }
                 catch( Exception listenerEx )
                 {
