@@ -70,14 +70,13 @@ namespace CaptureCommandOutput
             testProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;//pour masque fenêtre 
             testProcess.StartInfo.CreateNoWindow = true;// masque la fenettre  
             testProcess.Start();
-            // The output is read only after the child exits, so the file always holds the tool's
-            // complete output, never a partial one.
-            testProcess.WaitForExit();
-
+            // The output is read to its end before waiting for the exit, so a child writing more than
+            // the pipe holds is never left blocked; the file holds the tool's complete output.
             using (var reader = testProcess.StandardOutput)
             {
                 output = reader.ReadToEnd();// recupère la sortie standard
             }
+            testProcess.WaitForExit();
             SaveFiletext(chemin, output);
         }
         public static void Void(string chemin, string VoucherID)
@@ -92,11 +91,11 @@ namespace CaptureCommandOutput
             testProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;//pour masque fenêtre 
             testProcess.StartInfo.CreateNoWindow = true;// masque la fenettre  
             testProcess.Start();
-            testProcess.WaitForExit();
             using (var reader = testProcess.StandardOutput)
             {
                 output = reader.ReadToEnd();// recupère la sortie standard
             }
+            testProcess.WaitForExit();
             // Void can finish without printing anything. In that case the exit code, for example
             // "0", is written instead, so the response file is never left blank for this command.
             if (output==""){
@@ -123,11 +122,11 @@ namespace CaptureCommandOutput
             testProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;//pour masque fenêtre 
             testProcess.StartInfo.CreateNoWindow = true;// masque la fenettre  
             testProcess.Start();
-            testProcess.WaitForExit();
             using (var reader = testProcess.StandardOutput)
             {
                 output = reader.ReadToEnd();
             }
+            testProcess.WaitForExit();
             SaveFiletext(chemin, output);
         }
         /// <summary>
@@ -165,11 +164,11 @@ namespace CaptureCommandOutput
             testProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;//Masque la fenêtre 
             testProcess.StartInfo.CreateNoWindow = true; // masque le DOS
             testProcess.Start();
-            testProcess.WaitForExit();
             using (var reader = testProcess.StandardOutput)
             {
                 output = reader.ReadToEnd();// recupère la sortie standard
             }
+            testProcess.WaitForExit();
             SaveFiletext(chemin, output);
         }
         /// <summary>
@@ -195,11 +194,11 @@ namespace CaptureCommandOutput
             testProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;//Masque la fenêtre 
             testProcess.StartInfo.CreateNoWindow = true; // masque le DOS
             testProcess.Start();
-            testProcess.WaitForExit();
             using (var reader = testProcess.StandardOutput)
             {
                 output = reader.ReadToEnd();// recupère la sortie standard
             }
+            testProcess.WaitForExit();
             SaveFiletext(chemin, output);
         }
 
@@ -224,11 +223,11 @@ namespace CaptureCommandOutput
             testProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;//pour masque fenêtre 
             testProcess.StartInfo.CreateNoWindow = true;// masque la fenettre  
             testProcess.Start();
-            testProcess.WaitForExit();
             using (var reader = testProcess.StandardOutput)
             {
                 output = reader.ReadToEnd();
             }
+            testProcess.WaitForExit();
             SaveFiletext(chemin, output);
         }
         public static void VerifyThresholdAmount(string GrossAmount, string chemin)
@@ -245,11 +244,11 @@ namespace CaptureCommandOutput
             testProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;//pour masque fenêtre 
             testProcess.StartInfo.CreateNoWindow = true;// masque la fenettre  
             testProcess.Start();
-            testProcess.WaitForExit();
             using (var reader = testProcess.StandardOutput)
             {
                 output = reader.ReadToEnd();// recupère la sortie standard
             }
+            testProcess.WaitForExit();
             SaveFiletext(chemin, output);
         }
         public static void PerformCountrySearch(string codeiso2, string chemin)
@@ -266,12 +265,11 @@ namespace CaptureCommandOutput
             testProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;//pour masque fenêtre 
             testProcess.StartInfo.CreateNoWindow = true;// masque la fenettre 
             testProcess.Start();
-            testProcess.WaitForExit();
-
             using (var reader = testProcess.StandardOutput)
             {
                 output = reader.ReadToEnd();// recupère la sortie standard
             }
+            testProcess.WaitForExit();
             SaveFiletext(chemin, output);
         }
         public static void Getthresholdamount(string chemin)// recup "Billing threshold"
@@ -287,11 +285,11 @@ namespace CaptureCommandOutput
             testProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;//pour masque fenêtre 
             testProcess.StartInfo.CreateNoWindow = true;// masque la fenettre 
             testProcess.Start();
-            testProcess.WaitForExit();
             using (var reader = testProcess.StandardOutput)
             {
                 output = reader.ReadToEnd();// recupère la sortie standard
             }
+            testProcess.WaitForExit();
             SaveFiletext(chemin, output);
         }
         /// <summary>
