@@ -78,6 +78,11 @@ namespace ZALROZA.Tests
                 Sample("wincor.xml").Replace("</taxfree_transaction_data>", "<refund_option>0802</refund_option></taxfree_transaction_data>"));
             Assert.Equal("0802", voucher.RefundOption.RefundCode);
             Assert.Equal(RefundMethod.CASH_AIRPORT, voucher.RefundOption.Method);
+
+            var transfer = Read(TransactionFileFormat.STANDARD, "standard.xml", Sample("wincor.xml").Replace("</taxfree_transaction_data>",
+                "<refund_option>0901</refund_option><refund_details><bank_details><iban>FR7630006000011234567890189</iban><bic>AGRIFRPP</bic></bank_details></refund_details></taxfree_transaction_data>"));
+            Assert.Equal("FR7630006000011234567890189", transfer.RefundOption.Iban);
+            Assert.Equal("AGRIFRPP", transfer.RefundOption.Bic);
         }
 
         [Fact]

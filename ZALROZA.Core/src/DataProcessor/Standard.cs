@@ -296,8 +296,8 @@ namespace ZALROZA.Core.DataProcessor
                 }
                 if (invoice.Refund.Method == RefundMethod.BANK_TRANSFER)
                 {
-                    invoice.Refund.LoyaltyCardNumber = item.GetNodeValue<string>("bank_details/iban");
-                    invoice.Refund.LoyaltyCardNumber = item.GetNodeValue<string>("bank_details/bic");
+                    invoice.Refund.Iban = item.GetNodeValue<string>("bank_details/iban");
+                    invoice.Refund.Bic = item.GetNodeValue<string>("bank_details/bic");
                 }
                 if (invoice.Refund.Method == RefundMethod.CHEQUE)
                 {

@@ -52,12 +52,10 @@ namespace ZALROZA.Core.PI.Helper
                 customerData.customer_address.customer_address_line_five = vc.CountryOfOrigin.Name;
                 customerData.iso_country_of_origin = vc.CountryOfOrigin.Iso;
             }
-            // Country of birth writes its name into country_of_origin, so when both countries are
-            // set the birth country name replaces the origin name while the origin ISO stays.
             if (vc.CountryOfBirth != null)
             {
                 customerData.iso_country_of_birthSpecified = true;
-                customerData.country_of_origin = vc.CountryOfBirth.Name;
+                customerData.country_of_birth = vc.CountryOfBirth.Name;
                 customerData.iso_country_of_birth = vc.CountryOfBirth.Iso;
             }
 

@@ -289,8 +289,8 @@ namespace ZALROZA.Core.DataProcessor
 
                 if (Invoice.Refund.Method == RefundMethod.BANK_TRANSFER)
                 {
-                    Invoice.Refund.LoyaltyCardNumber = node.GetNodeValue<string>("bank_details/iban");
-                    Invoice.Refund.LoyaltyCardNumber = node.GetNodeValue<string>("bank_details/bic");
+                    Invoice.Refund.Iban = node.GetNodeValue<string>("bank_details/iban");
+                    Invoice.Refund.Bic = node.GetNodeValue<string>("bank_details/bic");
                 }
 
                 if (Invoice.Refund.Method == RefundMethod.CHEQUE)

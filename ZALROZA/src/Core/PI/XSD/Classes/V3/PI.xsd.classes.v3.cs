@@ -55,16 +55,6 @@ namespace ZALROZA.Core.PI.XSD.Classes.V3 {
         
         private TaxfreeVoucherDataLineItemExtraInformation extraInformationField;
         
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public System.Nullable<decimal> IndividualNetAmountValue {
-            get {
-                return this.individualNetAmountValueField;
-            }
-            set {
-                this.individualNetAmountValueField = value;
-            }
-        }
-        
         public ushort Number {
             get {
                 return this.numberField;
@@ -256,6 +246,16 @@ namespace ZALROZA.Core.PI.XSD.Classes.V3 {
             }
             set {
                 this.merchandiseGroupField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public System.Nullable<decimal> IndividualNetAmountValue {
+            get {
+                return this.individualNetAmountValueField;
+            }
+            set {
+                this.individualNetAmountValueField = value;
             }
         }
         
