@@ -339,9 +339,12 @@ namespace ZALROZA
             {
                 var f = new Frm_Login(string.Empty, Frm_Login.Parameters.setNewPwd);
                 f.ShowDialog();
-                // The text is read from the dialog's txtPassword control after it closes, then
-                // stored encrypted.
-                VoucherFormulaPwd = Utilities.Encrypt(f.Controls["txtPassword"].Text, true);
+                // The text is read from the dialog's txtPassword control once it is closed with OK,
+                // then stored encrypted; a cancelled dialog leaves the box unchecked.
+                if (f.DialogResult == DialogResult.OK)
+                    VoucherFormulaPwd = Utilities.Encrypt(f.Controls["txtPassword"].Text, true);
+                else
+                    cbVoucherFormulaPwd.Checked = false;
             }
             else
             {

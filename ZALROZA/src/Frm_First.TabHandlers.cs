@@ -80,9 +80,9 @@ namespace ZALROZA
         {
             var f = new Frm_Login(string.Empty, Frm_Login.Parameters.setNewPwd);
             f.ShowDialog();
-            // The text is read from the login form after it closes, whatever button closed it, and
-            // stored encrypted.
-            EncryptedNewPwd = Utilities.Encrypt(f.Controls["txtPassword"].Text, true);
+            // The text is read from the login form once it is closed with OK, and stored encrypted.
+            if (f.DialogResult == DialogResult.OK)
+                EncryptedNewPwd = Utilities.Encrypt(f.Controls["txtPassword"].Text, true);
         }
         
         private void ckbTfno_CheckedChanged(object sender, System.EventArgs e)

@@ -4,6 +4,7 @@ using ZALROZA.Core.Configuration;
 using ZALROZA.Core.Pluggin;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
@@ -397,6 +398,7 @@ namespace ZALROZA {
             // The box only shows whether a password is already stored; the password itself is kept
             // in VoucherFormulaPwd and saved from there.
             cbVoucherFormulaPwd.Checked = !string.IsNullOrWhiteSpace(Settings.Local.VoucherFormulaPwd);
+            VoucherFormulaPwd = Settings.Local.VoucherFormulaPwd;
             txtSoftInfo.Text = SoftInfo;
             FillFileFormatCb();
             FillVoucherLayoutList();
@@ -519,11 +521,10 @@ namespace ZALROZA {
 
             //Weedean
             Settings.Country.Eligible_message = Ch_messageEligible.Text;
-            // decimal.Parse throws on empty or non-numeric text and uses the current culture, so
-            // "12,5" and "12.5" are read differently by locale. A throw here aborts SaveSettings
-            // after the local and country values above are already assigned in memory but before
-            // anything is written.
-            Settings.Country.Alert_Amount = decimal.Parse(Ch_MinAmountAlert.Text);
+            // Either decimal separator is read ("12,5" and "12.5" alike); an empty or non-numeric
+            // text stores 0.
+            Settings.Country.Alert_Amount = decimal.TryParse(Ch_MinAmountAlert.Text.Replace(',', '.'), NumberStyles.Number,
+                CultureInfo.InvariantCulture, out decimal alertAmount) ? alertAmount : 0;
             Settings.Country.Atert_message = Ch_AlertMsg.Text;
             Settings.Country.UseAlert_Amount = useMinAlert.Checked;
             // The format is stored as the combo's position, so the order of items filled by

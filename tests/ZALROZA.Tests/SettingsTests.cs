@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Xunit;
@@ -23,8 +24,8 @@ namespace ZALROZA.Tests
 
         XElement Read(string name) => XElement.Load(Path.Combine(config.ConfigFolder, name));
 
-        /// <summary>Runs a click that opens a message box and answers the box when it shows.</summary>
-        static void ClickAndAnswer(Button button, DialogResult answer)
+        /// <summary>Runs a click that opens a message box or dialog and answers it when it shows.</summary>
+        static void ClickAndAnswer(Action click, DialogResult answer)
         {
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
@@ -33,17 +34,19 @@ namespace ZALROZA.Tests
                 if (box != null) { timer.Stop(); box.DialogResult = answer; }
             };
             timer.Start();
-            button.PerformClick();
+            click();
             timer.Dispose();
         }
 
         [Fact]
         public void Save_WritesTheLocalAndCountryTabsToTheConfigFiles_AndTheNextOpeningShowsThem()
         {
+            settings.Local.VoucherFormulaPwd = "stored";
             using (var form = new Frm_First())
             {
                 form.Show();
                 Find<TextBox>(form, "Ch_TerminalID").Text = "7";
+                Find<TextBox>(form, "Ch_MinAmountAlert").Text = "12,5";
                 Find<RadioButton>(form, "rbServiceLMode").Checked = true;
                 Find<TextBox>(form, "Ch_MiniAmount").Text = "200.00";
                 Find<Button>(form, "btSave").PerformClick();
@@ -53,6 +56,8 @@ namespace ZALROZA.Tests
             Assert.Equal("7", Read("ZALROZA_Local.xml").Element("TerminalID").Value);
             Assert.Equal("true", Read("ZALROZA_Local.xml").Element("IsInLiveMode").Value);
             Assert.Equal("200.00", Read("ZALROZA_Country.xml").Element("Minimum_Amount").Value);
+            Assert.Equal("12.5", Read("ZALROZA_Country.xml").Element("Alert_Amount").Value);
+            Assert.Equal("stored", Read("ZALROZA_Local.xml").Element("VoucherFormulaPwd").Value);
             Assert.False(File.Exists(Path.Combine(config.ConfigFolder, "Logo")));
 
             var reloaded = new SettingManager();
@@ -63,6 +68,26 @@ namespace ZALROZA.Tests
                 Assert.Equal("7", Find<TextBox>(form, "Ch_TerminalID").Text);
                 Assert.True(Find<RadioButton>(form, "rbServiceLMode").Checked);
             }
+        }
+
+        [Fact]
+        public void CancelledPasswordDialogs_LeaveThePasswordsAsTheyWere()
+        {
+            settings.Local.UseVoucherFormula = true;
+            settings.Local.VoucherFormulaPwd = "";
+            var password = settings.Local.EncryptedPassword;
+            using (var form = new Frm_First())
+            {
+                form.Show();
+                ClickAndAnswer(Find<Button>(form, "btnSetpassword").PerformClick, DialogResult.Cancel);
+                var formulaPwd = Find<CheckBox>(form, "cbVoucherFormulaPwd");
+                ClickAndAnswer(() => typeof(CheckBox).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(formulaPwd, new object[] { EventArgs.Empty }), DialogResult.Cancel);
+                Assert.False(formulaPwd.Checked);
+                Find<Button>(form, "btSave").PerformClick();
+            }
+
+            Assert.Equal(password, settings.Local.EncryptedPassword);
+            Assert.True(string.IsNullOrEmpty(settings.Local.VoucherFormulaPwd));
         }
 
         [Fact]
@@ -88,7 +113,7 @@ namespace ZALROZA.Tests
             {
                 form.Show();
                 Find<TabControl>(form, "tabParam").SelectTab("tabWeb");
-                ClickAndAnswer(Find<Button>(form, "btnUpdateConfig"), DialogResult.Yes);
+                ClickAndAnswer(Find<Button>(form, "btnUpdateConfig").PerformClick, DialogResult.Yes);
                 Assert.Equal("Store 12345", Find<TextBox>(form, "Ch_SiteName").Text);
                 form.Close();
             }
