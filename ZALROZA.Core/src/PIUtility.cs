@@ -242,12 +242,12 @@ namespace ZALROZA.Core {
                         }
                     } else {
                         Func<object, bool> caFunc = canOverride ?? (val => false);
-                        // A target counts as set when it is non-null, not the text "0", not
-                        // default(DateTime) and not accepted by canOverride. Only unset targets
+                        // A target counts as set when it is non-null, not the text "0", not false,
+                        // not default(DateTime) and not accepted by canOverride. Only unset targets
                         // are overwritten. For example "0.00" is numeric but differs from "0", so
                         // it counts as set. Names ending in "Specified" are always copied so their
                         // XML-serializer flags follow the source.
-                        if (overrides || !(targetValue != null && (!targetValue.ToString().IsNumeric() || targetValue.ToString() != "0")
+                        if (overrides || !(targetValue != null && (!targetValue.ToString().IsNumeric() || targetValue.ToString() != "0") && !false.Equals(targetValue)
                             && (!targetValue.Equals(default(DateTime)) && !caFunc(targetValue))) || prop.Name.EndsWith("Specified")) {
                             SetPropValue(TTarget, prop.Name, prop.GetValue(TSource, null));
                         }

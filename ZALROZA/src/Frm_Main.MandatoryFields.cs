@@ -348,9 +348,10 @@ namespace ZALROZA
                         }
                         catch (Exception ex)
                         {
-                            // Template printing errors are only logged. The user is not told about
-                            // them.
+                            // A template printing error is logged and shown to the user, as for the
+                            // PDF output.
                             ZalrozaLogger.Instance.LogException(ex);
+                            MessageBoxHelper.ShowWarningMessage("Voucher printing Failed!", MessageBoxButtons.OK, MessageBoxDefaultButton.Button1);
                         }
                     }
                 }

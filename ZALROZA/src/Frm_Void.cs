@@ -701,7 +701,7 @@ namespace ZALROZA
 
         /// <summary>
         /// The laser/PDF output and the ticket output are decided independently, so both can run
-        /// for one voucher. A laser failure is only logged, and ticket printing still follows.
+        /// for one voucher. A laser failure is logged and shown to the user, and ticket printing still follows.
         /// </summary>
         private void PrintVoucher(string voucherXml, bool isNotaDicredito)
         {
@@ -833,6 +833,7 @@ namespace ZALROZA
                     catch (Exception exc)
                     {
                         ZalrozaLogger.Instance.LogException(exc);
+                        MessageBoxHelper.ShowWarningMessage("Voucher printing Failed!", MessageBoxButtons.OK, MessageBoxDefaultButton.Button1);
                     }
 
                 }

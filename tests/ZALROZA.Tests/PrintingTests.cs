@@ -69,7 +69,11 @@ namespace ZALROZA.Tests
                 },
             };
 
-            var texts = Texts(new VoucherPrintDocument(voucher, ShippedLayout("layout.json")));
+            var layout = ShippedLayout("layout.json");
+            layout.Styles.Add(new NamedStyle { Name = "Total", Style = new Style { UnderLine = true } });
+            layout.Body.Single(z => z.Content?.StartsWith("Refund") == true).Style.From = "Total";
+            var doc = new VoucherPrintDocument(voucher, layout);
+            var texts = Texts(doc);
 
             Assert.Contains("TAX FREE VOUCHER", texts);
             Assert.Contains("Voucher 012345000007   13/12/2026 10:30", texts);
@@ -77,6 +81,7 @@ namespace ZALROZA.Tests
             Assert.Contains("Traveller: Anna LINDQVIST", texts);
             Assert.Contains("Invoice INV-0001   13/12/2026", texts);
             Assert.Contains("Refund: 56.00", texts);
+            Assert.True(doc.DocBuilder.GeneratePages().SelectMany(p => p).Single(z => z.Content == "Refund: 56.00").Style.UnderLine);
         }
 
         [Fact]

@@ -398,7 +398,7 @@ namespace ZALROZA.Core
         /// <param name="convertFn">where key is Tuple (Source type;Target Type) the value is the convert function 
         /// from source to target type</param>
         /// <remarks>
-        /// string.Empty, 0, or default(DateTime) are default value if they are not initialized yet this means that
+        /// string.Empty, 0, false, or default(DateTime) are default value if they are not initialized yet this means that
         /// even if the overridedDefault is true the assignment will not be done carrefull.
         /// WARNING if you properties have enums with "None" as first value it will not be overrided
         /// </remarks>
@@ -492,7 +492,7 @@ namespace ZALROZA.Core
                     //else we copy or replace the source Property Value to the target Property Value
                     if (!overrides && targetPropValue != null)
                     {
-                        if (!targetPropValue.ToString().IsNumeric() || targetPropValue.ToString() != "0")
+                        if ((!targetPropValue.ToString().IsNumeric() || targetPropValue.ToString() != "0") && !false.Equals(targetPropValue))
                         {
                             if (!targetPropValue.Equals(default(DateTime)) &&
                                 !theCanOverride(targetPropValue) &&
