@@ -96,11 +96,11 @@ namespace BelleTor.DeviceService.ClientLib
       {
         throw m_DeviceCommon.getException( response );
       }
-      // If "data" is missing, responseData becomes null and int.Parse throws.
+      // If "data" is missing, responseData becomes null and 0 is returned.
       response.parameters.TryGetValue( "data", out responseData );
       response.parameters.TryGetValue( "obj", out responseObj );
 
-      return new DirectIOData( int.Parse( responseData ), responseObj );
+      return new DirectIOData( int.Parse( responseData ?? "0" ), responseObj );
     }
 
     public String checkHealth( Int32 level )

@@ -147,14 +147,13 @@ namespace BelleTor.DeviceService.ClientLib
 
             DeviceServiceResponse resp = executeGetDeviceCommand(command1);
             // TryGetValue sets data_REF to null when the key is missing, which replaces the "0"
-            // default. Int32.Parse below then throws ArgumentNullException instead of falling back
-            // to zero.
+            // default, so the parse below falls back to zero.
             resp.parameters.TryGetValue("data", out data_REF);
             resp.parameters.TryGetValue("obj", out obj_REF);
 
             // The service returns every value as a string. The data value must be a decimal
             // integer that fits in an int, otherwise Parse throws.
-            return new DirectIOData(Int32.Parse(data_REF), obj_REF);
+            return new DirectIOData(Int32.Parse(data_REF ?? "0"), obj_REF);
         }
 
         /// <summary>

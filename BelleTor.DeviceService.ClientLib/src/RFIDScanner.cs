@@ -124,7 +124,7 @@ namespace BelleTor.DeviceService.ClientLib
             response.parameters.TryGetValue(DeviceServiceConstants.Data, out returnData);
             response.parameters.TryGetValue("obj", out returnObj);
 
-            return new DirectIOData(Int32.Parse(returnData), returnObj);
+            return new DirectIOData(Int32.Parse(returnData ?? "0"), returnObj);
         }
 
         /// <summary>
@@ -337,12 +337,12 @@ namespace BelleTor.DeviceService.ClientLib
         }
 
         /// <summary>
-        /// Sent as the StartReadTags command, with an added timeout parameter that startReadTags
+        /// Sent as the readTags command, with an added timeout parameter that startReadTags
         /// does not send.
         /// </summary>
         public void readTags(int cmd, string filterId, string filterMask, int start, int length, int timeout, string password)
         {
-            WebCommand command = createNewWebCommand(eCommand.StartReadTags);
+            WebCommand command = createNewWebCommand(RFIDScannerConst.RFID_FUNC_READ_TAGS);
             command.parameters.Add(DeviceServiceConstants.Cmd, cmd.ToString());
             command.parameters.Add(DeviceServiceConstants.FilterId, filterId);
             command.parameters.Add(DeviceServiceConstants.FilterMask, filterMask);

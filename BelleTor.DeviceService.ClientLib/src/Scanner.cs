@@ -108,14 +108,16 @@ namespace BelleTor.DeviceService.ClientLib
 
             WebCommand cmd = new WebCommand(m_DeviceCommon.ClientID, DeviceID, eCommand.DirectIO, parameter);
 
-            // The result flag is not checked here, so a failure surfaces only as a parse error if
-            // Data is absent.
             DeviceServiceResponse response = m_DeviceCommon.executeDeviceCommand(cmd);
+            if (!response.result)
+            {
+                throw m_DeviceCommon.getException(response);
+            }
 
             response.parameters.TryGetValue(DeviceServiceConstants.Data, out returnData);
             response.parameters.TryGetValue("obj", out returnObj);
 
-            return new DirectIOData(Int32.Parse(returnData), returnObj);
+            return new DirectIOData(Int32.Parse(returnData ?? "0"), returnObj);
         }
 
         public string checkHealth(int level)
@@ -174,8 +176,11 @@ namespace BelleTor.DeviceService.ClientLib
             command.parameters.Add(DeviceServiceConstants.Name, name);
             command.parameters.Add(DeviceServiceConstants.Value, value);
 
-            // The response is discarded, so a failed set is silent.
-            m_DeviceCommon.executeDeviceCommand(command);
+            DeviceServiceResponse response = m_DeviceCommon.executeDeviceCommand(command);
+            if (!response.result)
+            {
+                throw m_DeviceCommon.getException(response);
+            }
         }
 
         public Dictionary<string, string> getCapabilities()

@@ -157,13 +157,13 @@ namespace BelleTor.DeviceService.ClientLib
 
             // The response's "data" value must be a decimal integer string, because it is passed
             // to Int32.Parse. For example, "42" gives 42, while "0x2A" or an empty string throws
-            // FormatException.
+            // FormatException. A reply without "data" gives 0.
             response.parameters.TryGetValue("data", out strData);
             response.parameters.TryGetValue("obj", out strObj);
 
             // A failure from Int32.Parse comes after the device has already run the command, so
             // the side effect has happened even though the call throws.
-            DirectIOData directIOData = new DirectIOData(Int32.Parse(strData), strObj);
+            DirectIOData directIOData = new DirectIOData(Int32.Parse(strData ?? "0"), strObj);
 
             return directIOData;
         }

@@ -111,12 +111,13 @@ namespace BelleTor.DeviceService.ClientLib
                 throw m_DeviceCommon.getException(response);
             }
 
-            // Int32.Parse needs the service to return "data" as a plain decimal integer string.
+            // Int32.Parse needs the service to return "data" as a plain decimal integer string; a
+            // reply without it gives 0.
             response.parameters.TryGetValue("data", out strData);
             response.parameters.TryGetValue("obj", out strObj);
 
             // If the parse throws, the device has already executed the direct I/O command.
-            DirectIOData directIOData = new DirectIOData(Int32.Parse(strData), strObj);
+            DirectIOData directIOData = new DirectIOData(Int32.Parse(strData ?? "0"), strObj);
 
             return directIOData;
         }

@@ -100,6 +100,7 @@ namespace DeviceService.Tests
       Inject("Scanner1", "96385074");
       Assert.True(received.WaitOne(EventWait));
       Assert.Equal("96385074", scanner.getProperty(ScannerConst.SCAN_PROP_SCAN_DATA_LABEL));
+      Assert.Throws<UposException>(() => service.Devices.Create<IScanner>("Scanner9").setProperty("DecodeData", "true"));
       service.disconnect();
     }
 
