@@ -109,7 +109,7 @@ namespace BelleTor.DeviceService.ClientLib
             WebCommand cmd = new WebCommand(m_DeviceCommon.ClientID, DeviceID, eCommand.DirectIO, parameter);
 
             DeviceServiceResponse response = m_DeviceCommon.executeDeviceCommand(cmd);
-            if (!response.result)
+            if (response.result == false)
             {
                 throw m_DeviceCommon.getException(response);
             }
@@ -129,8 +129,7 @@ namespace BelleTor.DeviceService.ClientLib
             cmd.parameters.Add(DeviceServiceConstants.Level, level.ToString());
             DeviceServiceResponse response = m_DeviceCommon.executeDeviceCommand(cmd);
 
-            // Unlike getProperty and setProperty in this class, health checks throw on a failed
-            // response.
+            // Unlike getProperty in this class, health checks throw on a failed response.
             if (response.result == false)
             {
                 throw m_DeviceCommon.getException(response);
@@ -177,7 +176,7 @@ namespace BelleTor.DeviceService.ClientLib
             command.parameters.Add(DeviceServiceConstants.Value, value);
 
             DeviceServiceResponse response = m_DeviceCommon.executeDeviceCommand(command);
-            if (!response.result)
+            if (response.result == false)
             {
                 throw m_DeviceCommon.getException(response);
             }
